@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using JalbeZo.Core;
 using JalbeZo.Dal;
-using JalbeZo.Sop;
 
 namespace JalbeZo
 {

@@ -2,12 +2,9 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraLayout.Customization;
-using JalbeZo.Academe;
 using JalbeZo.Accounting;
 using JalbeZo.Backend;
 using JalbeZo.Cashiering;
-using JalbeZo.Core.EntityClasses;
 using JalbeZo.Dal;
 using JalbeZo.Registrar;
 using JalbeZo.Core;
@@ -287,7 +284,7 @@ namespace JalbeZo
             if (!StudentRequestManagementIsOpen)
             {
                 StudentRequestManagementIsOpen = true;
-                var form = new StudentRequestManagementForm()
+                var form = new StudentRequestForm()
                 {
                     MdiParent = this,
                     WindowState = FormWindowState.Maximized
@@ -296,10 +293,10 @@ namespace JalbeZo
             }
             else
             {
-                Form frm = Application.OpenForms["StudentRequestManagementForm"];
+                Form frm = Application.OpenForms["StudentRequestForm"];
                 if (frm == null)
                 {
-                    var form = new StudentRequestManagementForm { MdiParent = this };
+                    var form = new StudentRequestForm { MdiParent = this };
                     form.Show();
                 }
                 else

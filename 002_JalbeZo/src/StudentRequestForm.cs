@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using JalbeZo.Core;
-using JalbeZo.Sop;
 
 namespace JalbeZo
 {
@@ -315,7 +314,7 @@ namespace JalbeZo
 
         private void bwSubmitRequest_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            JalbeZo.Dal.Academe.RequestSubject(this.txtStudentId.Text,this.txtProgram.Text, "Requesting", EnrolledSubject);
+            JalbeZo.Dal.Academe.RequestSubject(this.txtStudentId.Text,this.txtProgram.Text, "Requesting", EnrolledSubject, sem);
             this.bwSubmitRequest.CancelAsync();
         }
 
