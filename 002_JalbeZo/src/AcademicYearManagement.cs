@@ -1,0 +1,7 @@
+namespace JalbeZo
+{
+    public class AcademicYearManagement : DevExpress.XtraEditors.XtraForm
+    {
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace JalbeZo.Accounting
+{
+    public class AccountingManagementForm : DevExpress.XtraEditors.XtraForm
+    {
+
+    }
+}

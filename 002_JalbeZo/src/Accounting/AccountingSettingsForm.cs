@@ -1,0 +1,7 @@
+namespace JalbeZo.Accounting
+{
+    public class AccountingSettingsForm : DevExpress.XtraEditors.XtraForm
+    {
+
+    }
+}

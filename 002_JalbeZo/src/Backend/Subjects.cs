@@ -1,0 +1,7 @@
+namespace JalbeZo.Backend
+{
+    public class Subjects : DevExpress.XtraEditors.XtraForm
+    {
+
+    }
+}

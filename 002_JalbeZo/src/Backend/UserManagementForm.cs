@@ -1,0 +1,7 @@
+namespace JalbeZo.Backend
+{
+    public class UserManagementForm : DevExpress.XtraEditors.XtraForm
+    {
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace JalbeZo.Cashiering
+{
+    public class PaymentsForm : DevExpress.XtraEditors.XtraForm
+    {
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace JalbeZo
+{
+    public class ProgramManagement : DevExpress.XtraEditors.XtraForm
+    {
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace JalbeZo.Registrar
+{
+    public class ScheduleManagementForm : DevExpress.XtraEditors.XtraForm
+    {
+
+    }
+}

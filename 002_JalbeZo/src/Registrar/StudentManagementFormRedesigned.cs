@@ -1,0 +1,7 @@
+namespace JalbeZo.Registrar
+{
+    public class StudentManagementFormRedesigned : DevExpress.XtraEditors.XtraForm
+    {
+
+    }
+}
