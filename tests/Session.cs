@@ -1,0 +1,63 @@
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+
+namespace JalbeZo.Tests
+{
+    /// <summary>
+    /// Logs in and out through the login window, and clicks the main window's ribbon buttons, as a
+    /// user does.
+    /// </summary>
+    public static class Session
+    {
+        public static LoginForm OpenLogin()
+        {
+            return Ui.Run(() =>
+            {
+                var form = new LoginForm();
+                form.Show();
+                return form;
+            });
+        }
+
+        public static void Type(LoginForm login, string username, string password)
+        {
+            Ui.Run(() =>
+            {
+                Ui.Get<TextEdit>(login, "txtUsername").Text = username;
+                Ui.Get<TextEdit>(login, "txtPassword").Text = password;
+            });
+        }
+
+        /// <summary>
+        /// Logs in through the login window and returns the main window it shows.
+        /// </summary>
+        public static Mainform Login(LoginForm login, string username, string password)
+        {
+            Type(login, username, password);
+            return Ui.Opens<Mainform>(() => Ui.Get<SimpleButton>(login, "btnLogin").PerformClick());
+        }
+
+        public static void Logout(LoginForm login, Mainform main)
+        {
+            Ui.Run(() => Ui.Get<BarButtonItem>(main, "barbtnLogout").PerformClick());
+            Ui.WaitUntil(() => login.Visible && main.IsDisposed, "the login window after Logout");
+        }
+
+        /// <summary>
+        /// Logs in as the seeded Developer and returns the main window.
+        /// </summary>
+        public static Mainform Developer()
+        {
+            return Login(OpenLogin(), "developer", "developer");
+        }
+
+        /// <summary>
+        /// Clicks a ribbon button of the main window and returns the window it opens.
+        /// </summary>
+        public static T Open<T>(Mainform main, string button) where T : Form
+        {
+            return Ui.Opens<T>(() => Ui.Get<BarButtonItem>(main, button).PerformClick());
+        }
+    }
+}

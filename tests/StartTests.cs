@@ -1,0 +1,92 @@
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace JalbeZo.Tests
+{
+    /// <summary>
+    /// The start: the login window, the main window it opens, and Logout.
+    /// </summary>
+    public class StartTests
+    {
+        private static string[] ShownPages(Mainform main)
+        {
+            return Ui.Run(() => Ui.Get<RibbonControl>(main, "MainFormRibbonControl").Pages.Cast<RibbonPage>()
+                .Where(p => p.Visible).Select(p => p.Text).ToArray());
+        }
+
+        private static string NewUser(string privilege, int registrar, int academe, int accounting, int cashiering)
+        {
+            var username = Db.Unique("user");
+            Db.Scalar("INSERT INTO users (fullname, username, password, privilege_id, is_registrar, is_academe, is_accounting, is_cashiering) " +
+                "SELECT 'Test User', @p0, SHA2('secret', 256), id, @p1, @p2, @p3, @p4 FROM user_privileges WHERE privilege_name = @p5",
+                username, registrar, academe, accounting, cashiering, privilege);
+            return username;
+        }
+
+        [Fact]
+        public void The_seeded_developer_logs_in_sees_every_page_and_the_clock_and_logs_out()
+        {
+            var login = Session.OpenLogin();
+            var main = Session.Login(login, "developer", "developer");
+
+            Assert.False(Ui.Run(() => login.Visible));
+            Assert.Equal(new[] { "Registrar", "Academe", "Accounting", "Cashiering", "Backend" }, ShownPages(main));
+            var privilege = Ui.Get<BarStaticItem>(main, "BarSIAccountPrivilege");
+            var clock = Ui.Get<BarStaticItem>(main, "BarSIDatetime");
+            Ui.WaitUntil(() => privilege.Caption == "Account Privilege: Developer", "the privilege caption");
+            var first = Ui.Run(() => clock.Caption);
+            Assert.StartsWith("Server Data and Time: ", first);
+            Ui.WaitUntil(() => clock.Caption != first, "the clock to tick");
+
+            Session.Logout(login, main);
+            Session.Login(login, "developer", "developer");
+        }
+
+        [Fact]
+        public void A_wrong_password_or_an_empty_field_is_told_and_logs_nobody_in()
+        {
+            var login = Session.OpenLogin();
+            var opened = Ui.Run(() => Application.OpenForms.OfType<Mainform>().Count());
+
+            Session.Type(login, "developer", "wrong");
+            Ui.Start(() => Ui.Get<SimpleButton>(login, "btnLogin").PerformClick());
+            Assert.Equal("Invalid username or password.", Ui.Answer());
+
+            Session.Type(login, "developer", "");
+            Ui.Start(() => Ui.Get<SimpleButton>(login, "btnLogin").PerformClick());
+            Assert.Equal("Please enter your username and password.", Ui.Answer());
+
+            Assert.True(Ui.Run(() => login.Visible));
+            Assert.Equal(opened, Ui.Run(() => Application.OpenForms.OfType<Mainform>().Count()));
+            Ui.Run(login.Close);
+        }
+
+        [Fact]
+        public void A_staff_account_sees_the_pages_of_its_rights_and_never_the_backend()
+        {
+            var login = Session.OpenLogin();
+            var main = Session.Login(login, NewUser("Staff", 0, 1, 0, 1), "secret");
+
+            Assert.Equal(new[] { "Academe", "Cashiering" }, ShownPages(main));
+            Assert.EndsWith(" - Staff Account", Ui.Run(() => main.Text));
+            Session.Logout(login, main);
+        }
+
+        [Fact]
+        public void A_global_account_with_the_registrar_right_gets_the_backend_without_the_academe_buttons()
+        {
+            var login = Session.OpenLogin();
+            var main = Session.Login(login, NewUser("Global", 1, 0, 0, 0), "secret");
+
+            Assert.Equal(new[] { "Registrar", "Backend" }, ShownPages(main));
+            foreach (var hidden in new[] { "btnAddSubjects", "btnAcadYear", "btnProgram" })
+                Assert.Equal(BarItemVisibility.Never, Ui.Get<BarButtonItem>(main, hidden).Visibility);
+            Assert.Equal(BarItemVisibility.Always, Ui.Get<BarButtonItem>(main, "btnUsers").Visibility);
+            Session.Logout(login, main);
+        }
+    }
+}
