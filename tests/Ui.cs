@@ -3,6 +3,10 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Xunit;
+
+// The windows share one UI thread and its message boxes, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace JalbeZo.Tests
 {
