@@ -568,8 +568,8 @@ namespace JalbeZo.Dal
                 {
                     Conn.Open();
 
-                    // Each row can send up to four grade requests, one per non-empty grade column,
-                    // all under the same subject_attended id from column 0. Columns are read by
+                    // Each row can send up to five grade requests: one per non-empty grade column 6
+                    // to 8, two for column 9 (types 3 and 4), all under column 0's id. Columns are read by
                     // position, so the caller's table must keep this column order.
                     foreach (DataRow rw in dt.Rows)
                     {
@@ -584,7 +584,7 @@ namespace JalbeZo.Dal
                             request1.Parameters.Add(new MySqlParameter("_subject_attended_id", rw[0].ToString()));
                             request1.Parameters.Add(new MySqlParameter("_grade", rw[6].ToString()));
                             // This grade type is sent as the string "0", while the other columns
-                            // send integers 1, 2 and 3; the connector converts both to the
+                            // send integers 1 to 4; the connector converts both to the
                             // procedure's parameter type.
                             request1.Parameters.Add(new MySqlParameter("_grade_type", "0"));
                             request1.Parameters.Add(new MySqlParameter("_batch_control_id", _batch_control_id));
@@ -639,6 +639,7 @@ namespace JalbeZo.Dal
                             request1.Parameters.Add(new MySqlParameter("_subject_attended_id", rw[0].ToString()));
                             request1.Parameters.Add(new MySqlParameter("_grade", rw[9].ToString()));
                             request1.Parameters.Add(new MySqlParameter("_grade_type", 4));
+                            request1.Parameters.Add(new MySqlParameter("_batch_control_id", _batch_control_id));
                             request1.Parameters.Add(new MySqlParameter("_faculty_id", PublicVariables.FacultyID));
 
                             request1.ExecuteNonQuery();
