@@ -542,3 +542,315 @@ INSERT INTO users (fullname, username, password, privilege_id,
                    is_registrar, is_academe, is_accounting, is_cashiering)
 SELECT 'System Developer', 'developer', SHA2('developer', 256), id, 1, 1, 1, 1
   FROM user_privileges WHERE privilege_name = 'Developer';
+
+-- ===== Grading procedures =====
+-- An instructor's classes (sp_grading_get_parent) and their enrolled students (sp_grading_get: column
+-- 0 is subjects_attended.id, 6..9 the grades, as RequestGrading reads them). A batch holds the grades
+-- requested (status Pending); approval (a batch, or one grade) copies them into subjects_attended,
+-- then the registrar receives the batch. An approved grade changes through a rectification request,
+-- approved, then applied. Grade types: 0 Prelim, 1 Midterm, 2 Semi-Final, 3 Final, 4 Final Rating
+-- (3 and 4 both go to final_grade). Status modes: 0 Pending, 1 Approved, 2 Disapproved.
+DELIMITER $$
+CREATE PROCEDURE sp_grading_get_parent(IN _instructor_id VARCHAR(30))
+BEGIN
+  SELECT cs.id, cs.course_subject_id, c.course_code, sp.year_level, sp.semester, cs.section,
+         sub.code, sub.description, cs.schedule,
+         (SELECT COUNT(*) FROM subjects_attended sa
+           WHERE sa.class_schedule_id = cs.id AND sa.status = 'Enrolled') AS students
+    FROM class_schedules cs
+    JOIN schedule_parents sp ON sp.id = cs.schedule_parent_id
+    JOIN courses c ON c.id = sp.course_id
+    JOIN course_subjects csu ON csu.id = cs.course_subject_id
+    JOIN subjects sub ON sub.id = csu.subject_id
+   WHERE cs.instructor_id = NULLIF(_instructor_id, '') AND cs.is_active = 1 AND sp.is_active = 1
+   ORDER BY sp.year_level, sub.code, cs.section;
+END$$
+
+CREATE PROCEDURE sp_grading_get(IN _instructor_id VARCHAR(30), IN _year_level INT, IN _section INT,
+  IN _course_subject_id INT)
+BEGIN
+  SELECT sa.id, s.student_id,
+         CONCAT(s.family_name, ', ', s.first_name, IFNULL(CONCAT(' ', s.middle_name), '')) AS student_name,
+         c.course_code, sp.year_level, cs.section, sa.prelim_grade, sa.midterm_grade, sa.prefinal_grade,
+         sa.final_grade, sa.remarks, cs.id AS class_schedule_id
+    FROM class_schedules cs
+    JOIN schedule_parents sp ON sp.id = cs.schedule_parent_id
+    JOIN subjects_attended sa ON sa.class_schedule_id = cs.id AND sa.status = 'Enrolled'
+    JOIN students s ON s.id = sa.student_id
+    LEFT JOIN courses c ON c.id = s.course_id
+   WHERE cs.instructor_id = NULLIF(_instructor_id, '') AND sp.year_level = _year_level
+     AND cs.section = _section AND cs.course_subject_id = _course_subject_id AND cs.is_active = 1
+   ORDER BY student_name;
+END$$
+
+CREATE PROCEDURE sp_grading_batch_insert(IN _control_number VARCHAR(50), IN _faculty_id INT,
+  IN _class_schedule_id INT, IN _is_submitted INT, OUT last_id INT)
+BEGIN
+  INSERT INTO grading_batches (control_number, faculty_id, class_schedule_id, is_submitted)
+  VALUES (_control_number, NULLIF(_faculty_id, 0), _class_schedule_id, _is_submitted <> 0);
+  SET last_id = LAST_INSERT_ID();
+END$$
+
+-- The batches of the classes of one section and year level, newest first.
+CREATE PROCEDURE sp_grading_batch_get(IN _section INT, IN _year_level INT)
+BEGIN
+  SELECT b.id, b.control_number, CONCAT(f.last_name, ', ', f.first_name) AS instructor, sub.code,
+         sub.description, b.is_submitted, b.is_approved, b.is_received, b.date_added
+    FROM grading_batches b
+    JOIN class_schedules cs ON cs.id = b.class_schedule_id
+    JOIN schedule_parents sp ON sp.id = cs.schedule_parent_id
+    JOIN course_subjects csu ON csu.id = cs.course_subject_id
+    JOIN subjects sub ON sub.id = csu.subject_id
+    LEFT JOIN faculty f ON f.id = b.faculty_id
+   WHERE cs.section = _section AND sp.year_level = _year_level
+   ORDER BY b.id DESC;
+END$$
+
+-- 0: submitted batches awaiting approval (with a grade still Pending); 1: approved batches.
+CREATE PROCEDURE sp_grading_batch_approval_get(IN _is_approved INT)
+BEGIN
+  SELECT b.id, b.control_number, CONCAT(f.last_name, ', ', f.first_name) AS instructor, sub.code,
+         sub.description, sp.year_level, cs.section, b.date_added, b.date_approved,
+         (SELECT COUNT(*) FROM subject_attended_grading_approvals g WHERE g.batch_control_id = b.id) AS grades
+    FROM grading_batches b
+    LEFT JOIN faculty f ON f.id = b.faculty_id
+    LEFT JOIN class_schedules cs ON cs.id = b.class_schedule_id
+    LEFT JOIN schedule_parents sp ON sp.id = cs.schedule_parent_id
+    LEFT JOIN course_subjects csu ON csu.id = cs.course_subject_id
+    LEFT JOIN subjects sub ON sub.id = csu.subject_id
+   WHERE b.is_submitted = 1 AND b.is_approved = (_is_approved <> 0)
+     AND (_is_approved <> 0 OR EXISTS (SELECT 1 FROM subject_attended_grading_approvals g
+           WHERE g.batch_control_id = b.id AND g.status = 'Pending'))
+   ORDER BY b.id;
+END$$
+
+-- Approved batches, received or not, approved within the two dates (whole days).
+CREATE PROCEDURE sp_grading_batch_receiving_get(IN _date_from DATETIME, IN _date_to DATETIME)
+BEGIN
+  SELECT b.id, b.control_number, CONCAT(f.last_name, ', ', f.first_name) AS instructor, sub.code,
+         sub.description, sp.year_level, cs.section, b.date_approved, b.is_received, b.date_received
+    FROM grading_batches b
+    LEFT JOIN faculty f ON f.id = b.faculty_id
+    LEFT JOIN class_schedules cs ON cs.id = b.class_schedule_id
+    LEFT JOIN schedule_parents sp ON sp.id = cs.schedule_parent_id
+    LEFT JOIN course_subjects csu ON csu.id = cs.course_subject_id
+    LEFT JOIN subjects sub ON sub.id = csu.subject_id
+   WHERE b.is_approved = 1 AND b.date_approved >= DATE(_date_from)
+     AND b.date_approved < DATE(_date_to) + INTERVAL 1 DAY
+   ORDER BY b.date_approved;
+END$$
+
+-- One row per grade requested in the batch (id = the grade request, for sp_grading_status_update).
+CREATE PROCEDURE sp_grading_batch_approval_breakdown_get(IN _grading_batch_id INT)
+BEGIN
+  SELECT g.id, g.subject_attended_id, s.student_id,
+         CONCAT(s.family_name, ', ', s.first_name, IFNULL(CONCAT(' ', s.middle_name), '')) AS student_name,
+         g.grade_type, ELT(g.grade_type + 1, 'Prelim', 'Midterm', 'Semi-Final', 'Final', 'Final Rating') AS term,
+         g.grade, g.status
+    FROM subject_attended_grading_approvals g
+    JOIN subjects_attended sa ON sa.id = g.subject_attended_id
+    JOIN students s ON s.id = sa.student_id
+   WHERE g.batch_control_id = _grading_batch_id AND g.is_active = 1
+   ORDER BY student_name, g.grade_type;
+END$$
+
+CREATE PROCEDURE sp_grading_batch_approve(IN _batch_id INT, IN _user_id VARCHAR(20))
+BEGIN
+  UPDATE grading_batches SET is_approved = 1, approved_by = NULLIF(_user_id, ''), date_approved = NOW()
+   WHERE id = _batch_id AND is_submitted = 1 AND is_approved = 0;
+  IF ROW_COUNT() = 0 THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Only a submitted batch not yet approved can be approved.';
+  END IF;
+  UPDATE subjects_attended sa
+    JOIN (SELECT subject_attended_id, MAX(IF(grade_type = 0, grade, NULL)) g0,
+                 MAX(IF(grade_type = 1, grade, NULL)) g1, MAX(IF(grade_type = 2, grade, NULL)) g2,
+                 MAX(IF(grade_type IN (3, 4), grade, NULL)) g3
+            FROM subject_attended_grading_approvals
+           WHERE batch_control_id = _batch_id AND status = 'Pending' AND is_active = 1
+           GROUP BY subject_attended_id) x ON x.subject_attended_id = sa.id
+     SET sa.prelim_grade = IFNULL(x.g0, sa.prelim_grade), sa.midterm_grade = IFNULL(x.g1, sa.midterm_grade),
+         sa.prefinal_grade = IFNULL(x.g2, sa.prefinal_grade), sa.final_grade = IFNULL(x.g3, sa.final_grade),
+         sa.updated_by = NULLIF(_user_id, '');
+  UPDATE subject_attended_grading_approvals
+     SET status = 'Approved', updated_by = NULLIF(_user_id, ''), date_updated = NOW()
+   WHERE batch_control_id = _batch_id AND status = 'Pending' AND is_active = 1;
+END$$
+
+CREATE PROCEDURE sp_grading_batch_receive(IN _batch_id INT, IN _user_id VARCHAR(20))
+BEGIN
+  UPDATE grading_batches SET is_received = 1, received_by = NULLIF(_user_id, ''), date_received = NOW()
+   WHERE id = _batch_id AND is_approved = 1 AND is_received = 0;
+  IF ROW_COUNT() = 0 THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Only an approved batch not yet received can be received.';
+  END IF;
+END$$
+
+-- Per student, the grades requested in the batch, one column per grade type.
+CREATE PROCEDURE sp_subject_attended_grading_approval_get(IN _grade_batch_id INT)
+BEGIN
+  SELECT g.subject_attended_id AS id, s.student_id,
+         CONCAT(s.family_name, ', ', s.first_name, IFNULL(CONCAT(' ', s.middle_name), '')) AS student_name,
+         MAX(IF(g.grade_type = 0, g.grade, NULL)) AS prelim_grade,
+         MAX(IF(g.grade_type = 1, g.grade, NULL)) AS midterm_grade,
+         MAX(IF(g.grade_type = 2, g.grade, NULL)) AS prefinal_grade,
+         MAX(IF(g.grade_type = 3, g.grade, NULL)) AS final_grade,
+         MAX(IF(g.grade_type = 4, g.grade, NULL)) AS final_rating,
+         GROUP_CONCAT(DISTINCT g.status ORDER BY g.status) AS status
+    FROM subject_attended_grading_approvals g
+    JOIN subjects_attended sa ON sa.id = g.subject_attended_id
+    JOIN students s ON s.id = sa.student_id
+   WHERE g.batch_control_id = _grade_batch_id AND g.is_active = 1
+   GROUP BY g.subject_attended_id, s.student_id, student_name
+   ORDER BY student_name;
+END$$
+
+-- A grade equal to the one already approved for that type is not requested again.
+CREATE PROCEDURE sp_subject_attended_grading_approval_request(IN _subject_attended_id VARCHAR(20),
+  IN _grade VARCHAR(10), IN _grade_type INT, IN _batch_control_id INT, IN _faculty_id VARCHAR(30))
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM subjects_attended WHERE id = NULLIF(_subject_attended_id, '')
+       AND ELT(_grade_type + 1, prelim_grade, midterm_grade, prefinal_grade, final_grade, final_grade) <=> _grade) THEN
+    INSERT INTO subject_attended_grading_approvals (subject_attended_id, grade_type, grade, batch_control_id, faculty_id)
+    VALUES (NULLIF(_subject_attended_id, ''), _grade_type, _grade, NULLIF(_batch_control_id, 0), NULLIF(_faculty_id, ''));
+  END IF;
+END$$
+
+-- The grades of one instructor still Pending (outside unsubmitted batches).
+CREATE PROCEDURE sp_grading_approve(IN _instructor_id INT)
+BEGIN
+  SELECT g.id, b.control_number, s.student_id,
+         CONCAT(s.family_name, ', ', s.first_name, IFNULL(CONCAT(' ', s.middle_name), '')) AS student_name,
+         sub.code, sub.description, cs.section, g.grade_type,
+         ELT(g.grade_type + 1, 'Prelim', 'Midterm', 'Semi-Final', 'Final', 'Final Rating') AS term,
+         g.grade, g.date_added
+    FROM subject_attended_grading_approvals g
+    JOIN subjects_attended sa ON sa.id = g.subject_attended_id
+    JOIN students s ON s.id = sa.student_id
+    LEFT JOIN grading_batches b ON b.id = g.batch_control_id
+    LEFT JOIN class_schedules cs ON cs.id = sa.class_schedule_id
+    LEFT JOIN course_subjects csu ON csu.id = IFNULL(sa.course_subject_id, cs.course_subject_id)
+    LEFT JOIN subjects sub ON sub.id = csu.subject_id
+   WHERE g.faculty_id = _instructor_id AND g.status = 'Pending' AND g.is_active = 1
+     AND IFNULL(b.is_submitted, 1) = 1
+   ORDER BY g.id;
+END$$
+
+-- One grade request: mode 1 approves it (and copies the grade into subjects_attended), 2 disapproves.
+CREATE PROCEDURE sp_grading_status_update(IN _id VARCHAR(20), IN _mode INT, IN _instructor_id VARCHAR(30))
+BEGIN
+  IF _mode NOT IN (1, 2) THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Unknown grading status mode.';
+  END IF;
+  UPDATE subject_attended_grading_approvals
+     SET status = IF(_mode = 1, 'Approved', 'Disapproved'), updated_by = NULLIF(_instructor_id, ''),
+         date_updated = NOW()
+   WHERE id = NULLIF(_id, '') AND status = 'Pending';
+  IF ROW_COUNT() > 0 AND _mode = 1 THEN
+    UPDATE subjects_attended sa JOIN subject_attended_grading_approvals g ON g.subject_attended_id = sa.id
+       SET sa.prelim_grade = IF(g.grade_type = 0, g.grade, sa.prelim_grade),
+           sa.midterm_grade = IF(g.grade_type = 1, g.grade, sa.midterm_grade),
+           sa.prefinal_grade = IF(g.grade_type = 2, g.grade, sa.prefinal_grade),
+           sa.final_grade = IF(g.grade_type IN (3, 4), g.grade, sa.final_grade)
+     WHERE g.id = _id;
+  END IF;
+END$$
+
+CREATE PROCEDURE sp_grading_control_get()
+BEGIN
+  SELECT id, term, is_open, date_updated FROM grading_controls ORDER BY id;
+END$$
+
+-- Opens (1) or closes (0) encoding for a term; a new term is added.
+CREATE PROCEDURE sp_grading_batch_update(IN _status INT, IN _term VARCHAR(30))
+BEGIN
+  INSERT INTO grading_controls (term, is_open) VALUES (_term, _status <> 0)
+  ON DUPLICATE KEY UPDATE is_open = VALUES(is_open);
+END$$
+
+CREATE PROCEDURE sp_rectification_request_insert(IN _subject_attended_grading_approval_id INT,
+  IN _remarks VARCHAR(255), IN _grade_from VARCHAR(10), IN _grade_to VARCHAR(10), IN _added_by INT,
+  IN _new_batch_id INT)
+BEGIN
+  INSERT INTO rectification_requests (subject_attended_grading_approval_id, remarks, grade_from, grade_to,
+                                      new_batch_id, added_by)
+  VALUES (_subject_attended_grading_approval_id, _remarks, _grade_from, _grade_to, NULLIF(_new_batch_id, 0),
+          NULLIF(_added_by, 0));
+END$$
+
+-- Requests of one status (mode 0, 1, 2) on the grades of one faculty (0: every faculty).
+CREATE PROCEDURE sp_rectification_requests_get(IN _faculty_id INT, IN _mode INT)
+BEGIN
+  SELECT r.id, r.subject_attended_grading_approval_id AS sag_id, s.student_id,
+         CONCAT(s.family_name, ', ', s.first_name, IFNULL(CONCAT(' ', s.middle_name), '')) AS student_name,
+         sub.code, sub.description,
+         ELT(g.grade_type + 1, 'Prelim', 'Midterm', 'Semi-Final', 'Final', 'Final Rating') AS term,
+         r.grade_from, r.grade_to, r.remarks, r.status, r.new_batch_id, u.fullname AS requested_by,
+         r.date_added, r.date_approved
+    FROM rectification_requests r
+    JOIN subject_attended_grading_approvals g ON g.id = r.subject_attended_grading_approval_id
+    JOIN subjects_attended sa ON sa.id = g.subject_attended_id
+    JOIN students s ON s.id = sa.student_id
+    LEFT JOIN class_schedules cs ON cs.id = sa.class_schedule_id
+    LEFT JOIN course_subjects csu ON csu.id = IFNULL(sa.course_subject_id, cs.course_subject_id)
+    LEFT JOIN subjects sub ON sub.id = csu.subject_id
+    LEFT JOIN users u ON u.id = r.added_by
+   WHERE r.status = ELT(_mode + 1, 'Pending', 'Approved', 'Disapproved')
+     AND (_faculty_id = 0 OR g.faculty_id = _faculty_id)
+   ORDER BY r.id;
+END$$
+
+-- _mode: '1' / 'Approve' / 'Approved', or '2' / 'Disapprove' / 'Disapproved'; only a Pending request.
+CREATE PROCEDURE sp_rectification_requests_approve(IN _mode VARCHAR(20), IN _rectification_id INT,
+  IN _user_id VARCHAR(20))
+BEGIN
+  DECLARE _status VARCHAR(20) DEFAULT CASE WHEN _mode IN ('1', 'Approve', 'Approved') THEN 'Approved'
+    WHEN _mode IN ('2', 'Disapprove', 'Disapproved') THEN 'Disapproved' END;
+  IF _status IS NULL THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Unknown rectification mode.';
+  END IF;
+  UPDATE rectification_requests SET status = _status, approved_by = NULLIF(_user_id, ''), date_approved = NOW()
+   WHERE id = _rectification_id AND status = 'Pending';
+  IF ROW_COUNT() = 0 THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'The rectification request is not pending.';
+  END IF;
+END$$
+
+-- Applies an approved rectification: the grade request _sag_id gets _grade, and so does
+-- subjects_attended when that request is approved.
+CREATE PROCEDURE sp_rectification_of_grades_update(IN _id INT, IN _grade VARCHAR(10), IN _sag_id INT)
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM rectification_requests WHERE id = _id
+                  AND subject_attended_grading_approval_id = _sag_id AND status = 'Approved') THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'The rectification request is not approved.';
+  END IF;
+  UPDATE rectification_requests SET grade_to = _grade WHERE id = _id;
+  UPDATE subject_attended_grading_approvals SET grade = _grade, date_updated = NOW() WHERE id = _sag_id;
+  UPDATE subjects_attended sa
+    JOIN subject_attended_grading_approvals g ON g.subject_attended_id = sa.id AND g.status = 'Approved'
+     SET sa.prelim_grade = IF(g.grade_type = 0, g.grade, sa.prelim_grade),
+         sa.midterm_grade = IF(g.grade_type = 1, g.grade, sa.midterm_grade),
+         sa.prefinal_grade = IF(g.grade_type = 2, g.grade, sa.prefinal_grade),
+         sa.final_grade = IF(g.grade_type IN (3, 4), g.grade, sa.final_grade)
+   WHERE g.id = _sag_id;
+END$$
+
+-- A student's (students.id) enrolled subjects of one school year, semester and year level.
+CREATE PROCEDURE sp_sem_grade_get(IN _student_id VARCHAR(20), IN _semester INT, IN _acad_id INT,
+  IN _year_level VARCHAR(10))
+BEGIN
+  SELECT sa.id, sub.code, sub.description, csu.lec_units, csu.lab_units, csu.total_units, cs.section,
+         CONCAT(f.last_name, ', ', f.first_name) AS instructor, sa.prelim_grade, sa.midterm_grade,
+         sa.prefinal_grade, sa.final_grade, sa.remarks
+    FROM subjects_attended sa
+    LEFT JOIN class_schedules cs ON cs.id = sa.class_schedule_id
+    LEFT JOIN course_subjects csu ON csu.id = IFNULL(sa.course_subject_id, cs.course_subject_id)
+    LEFT JOIN subjects sub ON sub.id = csu.subject_id
+    LEFT JOIN faculty f ON f.id = cs.instructor_id
+   WHERE sa.student_id = NULLIF(_student_id, '') AND sa.semester = _semester
+     AND sa.academic_year_id = _acad_id AND sa.year_level = NULLIF(_year_level, '') AND sa.status = 'Enrolled'
+   ORDER BY sub.code;
+END$$
+DELIMITER ;
+
+-- The four terms whose encoding sp_grading_batch_update opens or closes; closed at first.
+INSERT INTO grading_controls (term) VALUES ('Prelim'), ('Midterm'), ('Semi-Final'), ('Final');
