@@ -854,3 +854,485 @@ DELIMITER ;
 
 -- The four terms whose encoding sp_grading_batch_update opens or closes; closed at first.
 INSERT INTO grading_controls (term) VALUES ('Prelim'), ('Midterm'), ('Semi-Final'), ('Final');
+
+-- ===== Students procedures =====
+-- Students, Evaluate and Audit. A student's "string student id" is the student number
+-- (students.student_id); the int ids and _stud_id are students.id. Empty filters mean "all".
+-- Enroll, update, deactivate, AddNewStudent and bulk enrollment write audit_logs rows.
+DELIMITER $$
+CREATE PROCEDURE sp_students_get(IN _course_id VARCHAR(20), IN _academic_year_id VARCHAR(20),
+  IN _year_lvl VARCHAR(10), IN _is_free_tuition INT)
+BEGIN
+  -- Finalized active students; _is_free_tuition 1 keeps only free-tuition students, 0 keeps all.
+  SELECT s.id, s.student_id, CONCAT_WS(' ', CONCAT(s.family_name, ','), s.first_name, NULLIF(s.middle_name, '')) AS name,
+         c.course_code, ay.acad_year, s.year_level, s.semester, s.enrollment_type, s.sex, s.contact_no, s.is_free_tuition
+    FROM students s
+    LEFT JOIN courses c ON c.id = s.course_id
+    LEFT JOIN academic_years ay ON ay.id = s.academic_year_id
+   WHERE s.is_active = 1 AND s.is_finalized = 1 AND s.is_pre_registration = 0
+     AND (NULLIF(_course_id, '') IS NULL OR s.course_id = _course_id)
+     AND (NULLIF(_academic_year_id, '') IS NULL OR s.academic_year_id = _academic_year_id)
+     AND (NULLIF(_year_lvl, '') IS NULL OR s.year_level = _year_lvl)
+     AND (IFNULL(_is_free_tuition, 0) = 0 OR s.is_free_tuition = 1)
+   ORDER BY name;
+END$$
+
+CREATE PROCEDURE sp_students_drafts_get()
+BEGIN
+  SELECT s.id, s.student_id, CONCAT_WS(' ', CONCAT(s.family_name, ','), s.first_name, NULLIF(s.middle_name, '')) AS name,
+         c.course_code, ay.acad_year, s.year_level, s.semester, s.enrollment_type, s.sex, s.contact_no, s.is_free_tuition
+    FROM students s
+    LEFT JOIN courses c ON c.id = s.course_id
+    LEFT JOIN academic_years ay ON ay.id = s.academic_year_id
+   WHERE s.is_active = 1 AND s.is_finalized = 0 AND s.is_pre_registration = 0
+   ORDER BY s.date_added DESC, s.id DESC;
+END$$
+
+-- Result sets in the order the Students window reads them: programs, school years, barangays.
+CREATE PROCEDURE sp_dropdown_get()
+BEGIN
+  SELECT id, course_code, course_description FROM courses WHERE is_active = 1 ORDER BY course_code;
+  SELECT id, acad_year FROM academic_years WHERE is_active = 1 ORDER BY acad_year DESC;
+  SELECT b.id, CONCAT_WS(', ', b.name, m.name, p.name) AS address
+    FROM barangays b
+    LEFT JOIN municipalities m ON m.id = b.municipality_id
+    LEFT JOIN provinces p ON p.id = m.province_id
+   ORDER BY address;
+END$$
+
+-- Enrolled (finalized, active) students counted per program, per year level and per sex.
+CREATE PROCEDURE sp_for_monitoring_get(IN _course_id VARCHAR(20), IN _academic_year_id VARCHAR(20))
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS tmp_monitoring;
+  CREATE TEMPORARY TABLE tmp_monitoring AS
+  SELECT s.course_id, s.year_level, s.sex FROM students s
+   WHERE s.is_active = 1 AND s.is_finalized = 1 AND s.is_pre_registration = 0
+     AND (NULLIF(_course_id, '') IS NULL OR s.course_id = _course_id)
+     AND (NULLIF(_academic_year_id, '') IS NULL OR s.academic_year_id = _academic_year_id);
+  SELECT c.course_code, COUNT(*) AS total FROM tmp_monitoring t LEFT JOIN courses c ON c.id = t.course_id
+   GROUP BY c.course_code ORDER BY c.course_code;
+  SELECT year_level, COUNT(*) AS total FROM tmp_monitoring GROUP BY year_level ORDER BY year_level;
+  SELECT sex, COUNT(*) AS total FROM tmp_monitoring GROUP BY sex ORDER BY sex;
+  DROP TEMPORARY TABLE tmp_monitoring;
+END$$
+
+-- _mode 0 adds a (finalized) student under the given number; any other mode updates the student
+-- who has that number. _age is not stored: it follows from _birth_date.
+CREATE PROCEDURE sp_students_add(IN _student_id VARCHAR(30), IN _last_name VARCHAR(60), IN _first_name VARCHAR(60),
+  IN _middle_name VARCHAR(60), IN _birth_date DATETIME, IN _age INT, IN _gender VARCHAR(10), IN _mobile_no VARCHAR(30),
+  IN _address VARCHAR(255), IN _email VARCHAR(150), IN _house_no VARCHAR(30), IN _street VARCHAR(100),
+  IN _brgy_id VARCHAR(20), IN _parent_name VARCHAR(150), IN _parent_mobile_no VARCHAR(30),
+  IN _last_school_attended VARCHAR(200), IN _year_graduated VARCHAR(20), IN _mode INT)
+BEGIN
+  IF _mode = 0 THEN
+    INSERT INTO students (student_id, family_name, first_name, middle_name, date_of_birth, sex, contact_no, address,
+                          email_address, house_no, street, present_address_brgy_id, contact_person_name,
+                          contact_person_no, last_school_attended, last_school_attended_year, is_finalized)
+    VALUES (_student_id, _last_name, _first_name, _middle_name, _birth_date, _gender, _mobile_no, _address,
+            _email, _house_no, _street, NULLIF(_brgy_id, ''), _parent_name,
+            _parent_mobile_no, _last_school_attended, _year_graduated, 1);
+    INSERT INTO audit_logs (student_id, action, description)
+    VALUES (LAST_INSERT_ID(), 'Add', CONCAT('Added ', _last_name, ', ', _first_name, ' (', _student_id, ')'));
+  ELSE
+    UPDATE students
+       SET family_name = _last_name, first_name = _first_name, middle_name = _middle_name, date_of_birth = _birth_date,
+           sex = _gender, contact_no = _mobile_no, address = _address, email_address = _email, house_no = _house_no,
+           street = _street, present_address_brgy_id = NULLIF(_brgy_id, ''), contact_person_name = _parent_name,
+           contact_person_no = _parent_mobile_no, last_school_attended = _last_school_attended,
+           last_school_attended_year = _year_graduated
+     WHERE student_id = _student_id;
+    INSERT INTO audit_logs (student_id, action, description)
+    SELECT id, 'Update', CONCAT('Updated ', _last_name, ', ', _first_name, ' (', _student_id, ')')
+      FROM students WHERE student_id = _student_id;
+  END IF;
+END$$
+
+-- Saves a draft (_is_finalized 0) or a finalized student, gives the record its student number
+-- (the school year's first four characters and the row id) and returns the row id as last_id.
+CREATE PROCEDURE sp_students_enrollment(IN _academic_year_id INT, IN _year_level INT, IN _semester VARCHAR(10),
+  IN _course_id INT, IN _enrollment_type VARCHAR(50), IN _previous_course VARCHAR(200), IN _family_name VARCHAR(60),
+  IN _first_name VARCHAR(60), IN _middle_name VARCHAR(60), IN _date_of_birth DATETIME, IN _place_of_birth VARCHAR(200),
+  IN _sex VARCHAR(10), IN _height DOUBLE, IN _weight DOUBLE, IN _citizenship VARCHAR(50), IN _religion VARCHAR(80),
+  IN _contact_no VARCHAR(30), IN _email_address VARCHAR(150), IN _father_name VARCHAR(150), IN _mother_name VARCHAR(150),
+  IN _civil_status VARCHAR(20), IN _name_of_spouse VARCHAR(150), IN _present_address_brgy_id INT,
+  IN _permanent_address_brgy_id INT, IN _scholarship_applied VARCHAR(150), IN _is_free_tuition INT,
+  IN _contact_person_name VARCHAR(150), IN _contact_person_no VARCHAR(30), IN _contact_person_address_brgy_id INT,
+  IN _primary_school_graduated VARCHAR(200), IN _primary_school_year VARCHAR(20),
+  IN _secondary_school_graduated VARCHAR(200), IN _secondary_school_year VARCHAR(20),
+  IN _last_school_attended VARCHAR(200), IN _last_school_attended_year VARCHAR(20), IN _added_by VARCHAR(20),
+  IN _is_finalized VARCHAR(10), OUT last_id INT)
+BEGIN
+  DECLARE v_final TINYINT DEFAULT IF(_is_finalized IN ('1', 'True'), 1, 0);
+  INSERT INTO students (academic_year_id, year_level, semester, course_id, enrollment_type, previous_course,
+    family_name, first_name, middle_name, date_of_birth, place_of_birth, sex, height, weight, citizenship, religion,
+    contact_no, email_address, father_name, mother_name, civil_status, name_of_spouse, present_address_brgy_id,
+    permanent_address_brgy_id, scholarship_applied, is_free_tuition, contact_person_name, contact_person_no,
+    contact_person_address_brgy_id, primary_school_graduated, primary_school_year, secondary_school_graduated,
+    secondary_school_year, last_school_attended, last_school_attended_year, is_finalized, added_by)
+  VALUES (_academic_year_id, _year_level, NULLIF(_semester, ''), _course_id, _enrollment_type, _previous_course,
+    _family_name, _first_name, _middle_name, _date_of_birth, _place_of_birth, _sex, NULLIF(_height, 0),
+    NULLIF(_weight, 0), _citizenship, _religion, _contact_no, _email_address, _father_name, _mother_name,
+    _civil_status, _name_of_spouse, NULLIF(_present_address_brgy_id, 0), NULLIF(_permanent_address_brgy_id, 0),
+    _scholarship_applied, IFNULL(_is_free_tuition, 0), _contact_person_name, _contact_person_no,
+    NULLIF(_contact_person_address_brgy_id, 0), _primary_school_graduated, _primary_school_year,
+    _secondary_school_graduated, _secondary_school_year, _last_school_attended, _last_school_attended_year,
+    v_final, NULLIF(_added_by, ''));
+  SET last_id = LAST_INSERT_ID();
+  UPDATE students s LEFT JOIN academic_years ay ON ay.id = s.academic_year_id
+     SET s.student_id = CONCAT(IFNULL(LEFT(ay.acad_year, 4), YEAR(NOW())), '-', LPAD(s.id, 5, '0'))
+   WHERE s.id = last_id;
+  INSERT INTO audit_logs (user_id, student_id, action, description)
+  SELECT NULLIF(_added_by, ''), id, IF(v_final = 1, 'Enroll', 'Enroll (draft)'),
+         CONCAT(IF(v_final = 1, 'Enrolled ', 'Saved the draft of '), family_name, ', ', first_name, ' (', student_id, ')')
+    FROM students WHERE id = last_id;
+END$$
+
+-- Updates the profile of student row _id (and its number); a draft given _is_finalized 1 is finalized.
+CREATE PROCEDURE sp_students_update(IN _id INT, IN _student_id VARCHAR(30), IN _family_name VARCHAR(60),
+  IN _first_name VARCHAR(60), IN _middle_name VARCHAR(60), IN _date_of_birth DATETIME, IN _place_of_birth VARCHAR(200),
+  IN _sex VARCHAR(10), IN _height DOUBLE, IN _weight DOUBLE, IN _citizenship VARCHAR(50), IN _religion VARCHAR(80),
+  IN _contact_no VARCHAR(30), IN _email_address VARCHAR(150), IN _father_name VARCHAR(150), IN _mother_name VARCHAR(150),
+  IN _civil_status VARCHAR(20), IN _name_of_spouse VARCHAR(150), IN _present_address_brgy_id INT,
+  IN _permanent_address_brgy_id INT, IN _scholarship_applied VARCHAR(150), IN _contact_person_name VARCHAR(150),
+  IN _contact_person_no VARCHAR(30), IN _contact_person_address_brgy_id INT, IN _primary_school_graduated VARCHAR(200),
+  IN _primary_school_year VARCHAR(20), IN _secondary_school_graduated VARCHAR(200), IN _secondary_school_year VARCHAR(20),
+  IN _last_school_attended VARCHAR(200), IN _last_school_attended_year VARCHAR(20), IN _is_finalized VARCHAR(10))
+BEGIN
+  DECLARE v_was TINYINT;
+  DECLARE v_final TINYINT DEFAULT IF(_is_finalized IN ('1', 'True'), 1, 0);
+  SELECT is_finalized INTO v_was FROM students WHERE id = _id;
+  UPDATE students
+     SET student_id = _student_id, family_name = _family_name, first_name = _first_name, middle_name = _middle_name,
+         date_of_birth = _date_of_birth, place_of_birth = _place_of_birth, sex = _sex, height = NULLIF(_height, 0),
+         weight = NULLIF(_weight, 0), citizenship = _citizenship, religion = _religion, contact_no = _contact_no,
+         email_address = _email_address, father_name = _father_name, mother_name = _mother_name,
+         civil_status = _civil_status, name_of_spouse = _name_of_spouse,
+         present_address_brgy_id = NULLIF(_present_address_brgy_id, 0),
+         permanent_address_brgy_id = NULLIF(_permanent_address_brgy_id, 0), scholarship_applied = _scholarship_applied,
+         contact_person_name = _contact_person_name, contact_person_no = _contact_person_no,
+         contact_person_address_brgy_id = NULLIF(_contact_person_address_brgy_id, 0),
+         primary_school_graduated = _primary_school_graduated, primary_school_year = _primary_school_year,
+         secondary_school_graduated = _secondary_school_graduated, secondary_school_year = _secondary_school_year,
+         last_school_attended = _last_school_attended, last_school_attended_year = _last_school_attended_year,
+         is_finalized = v_final
+   WHERE id = _id;
+  INSERT INTO audit_logs (student_id, action, description)
+  SELECT id, IF(v_was = 0 AND v_final = 1, 'Finalize', 'Update'),
+         CONCAT(IF(v_was = 0 AND v_final = 1, 'Finalized ', 'Updated '), family_name, ', ', first_name, ' (', student_id, ')')
+    FROM students WHERE id = _id;
+END$$
+
+CREATE PROCEDURE sp_students_deactivate(IN _student_id VARCHAR(30))
+BEGIN
+  INSERT INTO audit_logs (student_id, action, description)
+  SELECT id, 'Deactivate', CONCAT('Deactivated ', family_name, ', ', first_name, ' (', student_id, ')')
+    FROM students WHERE student_id = _student_id AND is_active = 1;
+  UPDATE students SET is_active = 0 WHERE student_id = _student_id AND is_active = 1;
+END$$
+
+CREATE PROCEDURE sp_students_info_get(IN _student_id VARCHAR(30))
+BEGIN
+  SELECT s.*, c.course_code, ay.acad_year
+    FROM students s
+    LEFT JOIN courses c ON c.id = s.course_id
+    LEFT JOIN academic_years ay ON ay.id = s.academic_year_id
+   WHERE s.student_id = _student_id
+   ORDER BY s.is_active DESC, s.id DESC;
+END$$
+
+-- Enrollment requirements: _id 0 adds one, another _id renames it and sets whether it is required.
+CREATE PROCEDURE sp_enrollment_checklist_get()
+BEGIN
+  SELECT id, name, is_required FROM enrollment_checklists WHERE is_active = 1 ORDER BY name;
+END$$
+
+CREATE PROCEDURE sp_enrollment_checklist_save(IN _id INT, IN _name VARCHAR(150), IN _is_required INT, IN _added_by VARCHAR(20))
+BEGIN
+  IF IFNULL(_id, 0) = 0 THEN
+    INSERT INTO enrollment_checklists (name, is_required, added_by) VALUES (_name, _is_required, NULLIF(_added_by, ''));
+  ELSE
+    UPDATE enrollment_checklists SET name = _name, is_required = _is_required WHERE id = _id;
+  END IF;
+END$$
+
+CREATE PROCEDURE sp_enrollment_checklist_deactivate(IN _id INT)
+BEGIN
+  UPDATE enrollment_checklists SET is_active = 0 WHERE id = _id;
+END$$
+
+-- Pre-registration (examinees): rows of students with is_pre_registration = 1.
+-- _id '' or 0 adds an examinee; another _id updates that examinee.
+CREATE PROCEDURE sp_pre_registration_save(IN _id VARCHAR(20), IN _first_name VARCHAR(60), IN _middle_name VARCHAR(60),
+  IN _family_name VARCHAR(60), IN _bdate DATETIME, IN _sex VARCHAR(10), IN _brgy_id INT, IN _mobile_no VARCHAR(30),
+  IN _email_address VARCHAR(150), IN _course_id INT, IN _type VARCHAR(50), IN _status VARCHAR(50),
+  IN _exam_status VARCHAR(50), IN _exam_score VARCHAR(20))
+BEGIN
+  IF IFNULL(NULLIF(_id, ''), '0') = '0' THEN
+    INSERT INTO students (first_name, middle_name, family_name, date_of_birth, sex, present_address_brgy_id, contact_no,
+                          email_address, course_id, examinee_type, examinee_status, exam_status, exam_score, is_pre_registration)
+    VALUES (_first_name, _middle_name, _family_name, _bdate, _sex, NULLIF(_brgy_id, 0), _mobile_no,
+            _email_address, NULLIF(_course_id, 0), _type, _status, _exam_status, NULLIF(_exam_score, ''), 1);
+  ELSE
+    UPDATE students
+       SET first_name = _first_name, middle_name = _middle_name, family_name = _family_name, date_of_birth = _bdate,
+           sex = _sex, present_address_brgy_id = NULLIF(_brgy_id, 0), contact_no = _mobile_no,
+           email_address = _email_address, course_id = NULLIF(_course_id, 0), examinee_type = _type,
+           examinee_status = _status, exam_status = _exam_status, exam_score = NULLIF(_exam_score, '')
+     WHERE id = _id AND is_pre_registration = 1;
+  END IF;
+END$$
+
+CREATE PROCEDURE sp_pre_registration_evaluate(IN _id INT, IN _added_by VARCHAR(20))
+BEGIN
+  UPDATE students SET is_evaluated = 1, evaluated_by = NULLIF(_added_by, ''), date_evaluated = NOW()
+   WHERE id = _id AND is_pre_registration = 1;
+END$$
+
+CREATE PROCEDURE sp_pre_registration_update_id(IN _id INT, IN _enrollee_id INT)
+BEGIN
+  UPDATE students SET enrollee_id = NULLIF(_enrollee_id, 0) WHERE id = _id AND is_pre_registration = 1;
+END$$
+
+CREATE PROCEDURE sp_preregistration_update_scores(IN _id VARCHAR(20), IN _score VARCHAR(20))
+BEGIN
+  UPDATE students SET exam_score = NULLIF(_score, '') WHERE id = NULLIF(_id, '') AND is_pre_registration = 1;
+END$$
+
+-- Four result sets: the examinees, then their counts per examinee type, per program and per sex.
+CREATE PROCEDURE sp_pre_registration_get_students()
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS tmp_examinees;
+  CREATE TEMPORARY TABLE tmp_examinees AS
+  SELECT s.id, CONCAT_WS(' ', CONCAT(s.family_name, ','), s.first_name, NULLIF(s.middle_name, '')) AS name,
+         s.family_name, s.first_name, s.middle_name, s.date_of_birth, s.sex, s.present_address_brgy_id AS brgy_id,
+         s.contact_no AS mobile_no, s.email_address, s.course_id, c.course_code, s.examinee_type, s.examinee_status,
+         s.exam_status, s.exam_score, s.is_evaluated, s.enrollee_id, s.date_added
+    FROM students s LEFT JOIN courses c ON c.id = s.course_id
+   WHERE s.is_pre_registration = 1 AND s.is_active = 1;
+  SELECT * FROM tmp_examinees ORDER BY name;
+  SELECT examinee_type, COUNT(*) AS total FROM tmp_examinees GROUP BY examinee_type ORDER BY examinee_type;
+  SELECT course_code, COUNT(*) AS total FROM tmp_examinees GROUP BY course_code ORDER BY course_code;
+  SELECT sex, COUNT(*) AS total FROM tmp_examinees GROUP BY sex ORDER BY sex;
+  DROP TEMPORARY TABLE tmp_examinees;
+END$$
+
+-- Other reports: the examinees' results by program and score, then the count per program and exam status.
+CREATE PROCEDURE sp_pre_registration_get_students2()
+BEGIN
+  SELECT s.id, CONCAT_WS(' ', CONCAT(s.family_name, ','), s.first_name, NULLIF(s.middle_name, '')) AS name,
+         c.course_code, s.examinee_type, s.examinee_status, s.exam_status, s.exam_score, s.is_evaluated
+    FROM students s LEFT JOIN courses c ON c.id = s.course_id
+   WHERE s.is_pre_registration = 1 AND s.is_active = 1
+   ORDER BY c.course_code, s.exam_score DESC, name;
+  SELECT c.course_code, s.exam_status, COUNT(*) AS total
+    FROM students s LEFT JOIN courses c ON c.id = s.course_id
+   WHERE s.is_pre_registration = 1 AND s.is_active = 1
+   GROUP BY c.course_code, s.exam_status ORDER BY c.course_code, s.exam_status;
+END$$
+
+-- Graduating: enrolled students at or past the last year level of their program's curriculum.
+CREATE PROCEDURE sp_pre_registration_reports2()
+BEGIN
+  SELECT s.id, s.student_id, CONCAT_WS(' ', CONCAT(s.family_name, ','), s.first_name, NULLIF(s.middle_name, '')) AS name,
+         c.course_code, c.course_description, ay.acad_year, s.year_level, s.semester
+    FROM students s
+    JOIN courses c ON c.id = s.course_id
+    LEFT JOIN academic_years ay ON ay.id = s.academic_year_id
+   WHERE s.is_active = 1 AND s.is_finalized = 1 AND s.is_pre_registration = 0
+     AND s.year_level >= (SELECT MAX(cs.year_level) FROM course_subjects cs WHERE cs.course_id = s.course_id AND cs.is_active = 1)
+   ORDER BY c.course_code, name;
+END$$
+
+-- Class lists: every enrolled student of each class, class by class.
+CREATE PROCEDURE sp_class_list_report()
+BEGIN
+  SELECT cls.id AS class_schedule_id, c.course_code, sp.title, cls.section, sub.code, sub.description,
+         CONCAT_WS(' ', f.first_name, f.last_name) AS instructor, cls.schedule, s.student_id,
+         CONCAT_WS(' ', CONCAT(s.family_name, ','), s.first_name, NULLIF(s.middle_name, '')) AS student_name, s.sex
+    FROM subjects_attended sa
+    JOIN class_schedules cls ON cls.id = sa.class_schedule_id
+    JOIN schedule_parents sp ON sp.id = cls.schedule_parent_id
+    JOIN course_subjects cs ON cs.id = cls.course_subject_id
+    JOIN subjects sub ON sub.id = cs.subject_id
+    JOIN students s ON s.id = sa.student_id
+    LEFT JOIN courses c ON c.id = sp.course_id
+    LEFT JOIN faculty f ON f.id = cls.instructor_id
+   WHERE sa.status = 'Enrolled' AND s.is_active = 1 AND cls.is_active = 1
+   ORDER BY c.course_code, sub.code, cls.section, student_name;
+END$$
+
+-- _mode 1 replaces the student's picture (earlier ones are deactivated); another _mode adds one.
+CREATE PROCEDURE sp_student_pictures_add(IN _student_id INT, IN _image MEDIUMBLOB, IN _added_by VARCHAR(20), IN _mode INT)
+BEGIN
+  IF _mode = 1 THEN
+    UPDATE student_pictures SET is_active = 0 WHERE student_id = _student_id;
+  END IF;
+  INSERT INTO student_pictures (student_id, image, added_by) VALUES (_student_id, _image, NULLIF(_added_by, ''));
+END$$
+
+CREATE PROCEDURE sp_student_pictures_get(IN _student_id INT)
+BEGIN
+  SELECT id, student_id, image, date_added FROM student_pictures
+   WHERE student_id = _student_id AND is_active = 1 ORDER BY id DESC LIMIT 1;
+END$$
+
+-- Transcript: the student, the graded subjects term by term, then the credited (evaluated) subjects.
+CREATE PROCEDURE sp_students_get_for_tor(IN _student_id INT)
+BEGIN
+  SELECT s.id, s.student_id, CONCAT_WS(' ', CONCAT(s.family_name, ','), s.first_name, NULLIF(s.middle_name, '')) AS name,
+         c.course_code, c.course_description, s.date_of_birth, s.place_of_birth, s.sex, s.citizenship,
+         CONCAT_WS(', ', NULLIF(s.house_no, ''), NULLIF(s.street, ''), NULLIF(s.address, ''), b.name, m.name, p.name) AS address,
+         s.father_name, s.mother_name, s.primary_school_graduated, s.primary_school_year, s.secondary_school_graduated,
+         s.secondary_school_year, s.last_school_attended, s.last_school_attended_year, s.enrollment_type
+    FROM students s
+    LEFT JOIN courses c ON c.id = s.course_id
+    LEFT JOIN barangays b ON b.id = s.present_address_brgy_id
+    LEFT JOIN municipalities m ON m.id = b.municipality_id
+    LEFT JOIN provinces p ON p.id = m.province_id
+   WHERE s.id = _student_id;
+  SELECT ay.acad_year, sa.year_level, sa.semester, sub.code, sub.description, cs.lec_units, cs.lab_units,
+         cs.total_units, sa.final_grade, sa.remarks, sa.status
+    FROM subjects_attended sa
+    LEFT JOIN class_schedules cls ON cls.id = sa.class_schedule_id
+    JOIN course_subjects cs ON cs.id = IFNULL(sa.course_subject_id, cls.course_subject_id)
+    JOIN subjects sub ON sub.id = cs.subject_id
+    LEFT JOIN academic_years ay ON ay.id = sa.academic_year_id
+   WHERE sa.student_id = _student_id AND sa.status <> 'Requesting'
+   ORDER BY ay.acad_year, sa.semester, sub.code;
+  SELECT sub.code, sub.description, cs.lec_units, cs.lab_units, cs.total_units, 'Credited' AS remarks
+    FROM evaluated_subjects e
+    JOIN course_subjects cs ON cs.id = e.course_subject_id
+    JOIN subjects sub ON sub.id = cs.subject_id
+   WHERE e.student_id = _student_id
+   ORDER BY sub.code;
+END$$
+
+-- Certificate of registration: the student and term, the subjects enrolled in that term, the fees.
+CREATE PROCEDURE sp_cor_get(IN _student_id VARCHAR(30))
+BEGIN
+  DECLARE v_id INT;
+  SELECT id INTO v_id FROM students WHERE student_id = _student_id ORDER BY is_active DESC, id DESC LIMIT 1;
+  SELECT s.id, s.student_id, CONCAT_WS(' ', CONCAT(s.family_name, ','), s.first_name, NULLIF(s.middle_name, '')) AS name,
+         c.course_code, c.course_description, ay.acad_year, s.year_level, s.semester, s.sex, s.is_free_tuition
+    FROM students s
+    LEFT JOIN courses c ON c.id = s.course_id
+    LEFT JOIN academic_years ay ON ay.id = s.academic_year_id
+   WHERE s.id = v_id;
+  SELECT sub.code, sub.description, cs.lec_units, cs.lab_units, cs.total_units, cls.section, cls.schedule,
+         CONCAT_WS(' ', f.first_name, f.last_name) AS instructor
+    FROM subjects_attended sa
+    JOIN students s ON s.id = sa.student_id
+    LEFT JOIN class_schedules cls ON cls.id = sa.class_schedule_id
+    JOIN course_subjects cs ON cs.id = IFNULL(sa.course_subject_id, cls.course_subject_id)
+    JOIN subjects sub ON sub.id = cs.subject_id
+    LEFT JOIN faculty f ON f.id = cls.instructor_id
+   WHERE sa.student_id = v_id AND sa.status = 'Enrolled'
+     AND (sa.academic_year_id IS NULL OR sa.academic_year_id = s.academic_year_id)
+     AND (sa.semester IS NULL OR sa.semester = s.semester)
+   ORDER BY sub.code;
+  SELECT b.code, b.name, b.amount
+    FROM students s
+    JOIN accounting_settings a ON a.course_id = s.course_id AND a.year_level = s.year_level AND a.semester = s.semester
+    JOIN bills b ON b.id = a.bill_id AND b.is_active = 1
+   WHERE s.id = v_id
+  UNION ALL
+  SELECT b.code, b.name, b.amount
+    FROM special_accounting_settings x JOIN bills b ON b.id = x.bill_id AND b.is_active = 1
+   WHERE x.student_id = v_id;
+END$$
+
+-- Enrolls the student with number _student_id in every class of section _section of the schedule
+-- _schedule_parent_id (of program _course_id and type _schedule_type) for the student's school year,
+-- and moves the student to that program, year level and semester. A student who already has enrolled
+-- subjects in that school year and semester is skipped and named in student_already_enrolled.
+CREATE PROCEDURE sp_students_enroll_bulk(IN _student_id VARCHAR(30), IN _course_id VARCHAR(20), IN _year_lvl VARCHAR(10),
+  IN _schedule_parent_id INT, IN _section INT, IN _schedule_type VARCHAR(50), IN _added_by VARCHAR(20),
+  OUT student_already_enrolled VARCHAR(255))
+BEGIN
+  DECLARE v_id, v_ay, v_sem INT;
+  DECLARE v_name VARCHAR(255);
+  SET student_already_enrolled = NULL;
+  SELECT id, academic_year_id, CONCAT(student_id, ' ', family_name, ', ', first_name) INTO v_id, v_ay, v_name
+    FROM students WHERE student_id = _student_id AND is_active = 1 ORDER BY id DESC LIMIT 1;
+  SELECT semester INTO v_sem FROM schedule_parents
+   WHERE id = _schedule_parent_id AND course_id = NULLIF(_course_id, '') AND schedule_type = _schedule_type;
+  IF v_id IS NULL THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Student not found.';
+  ELSEIF v_sem IS NULL THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Schedule not found for the program and type.';
+  ELSEIF EXISTS (SELECT 1 FROM subjects_attended WHERE student_id = v_id AND status = 'Enrolled'
+                    AND academic_year_id <=> v_ay AND semester = v_sem) THEN
+    SET student_already_enrolled = v_name;
+  ELSE
+    INSERT INTO subjects_attended (student_id, class_schedule_id, course_subject_id, academic_year_id, year_level,
+                                   semester, status, added_by)
+    SELECT v_id, id, course_subject_id, v_ay, NULLIF(_year_lvl, ''), v_sem, 'Enrolled', NULLIF(_added_by, '')
+      FROM class_schedules WHERE schedule_parent_id = _schedule_parent_id AND section = _section AND is_active = 1;
+    UPDATE students SET course_id = NULLIF(_course_id, ''), year_level = NULLIF(_year_lvl, ''), semester = v_sem
+     WHERE id = v_id;
+    INSERT INTO audit_logs (user_id, student_id, action, description)
+    VALUES (NULLIF(_added_by, ''), v_id, 'Bulk Enrollment',
+            CONCAT('Enrolled ', v_name, ' in section ', _section, ' of schedule ', _schedule_parent_id));
+  END IF;
+END$$
+
+-- Evaluate: the student by number, the student's attended subjects of a program (_stud_id = students.id),
+-- the program's curriculum subjects, and a subject credited to the student.
+CREATE PROCEDURE sp_students_evaluate_get(IN _student_id VARCHAR(30))
+BEGIN
+  SELECT s.id, s.student_id, CONCAT_WS(' ', CONCAT(s.family_name, ','), s.first_name, NULLIF(s.middle_name, '')) AS name,
+         s.course_id, c.course_code, c.course_description, s.year_level, s.semester, ay.acad_year,
+         s.enrollment_type, s.previous_course
+    FROM students s
+    LEFT JOIN courses c ON c.id = s.course_id
+    LEFT JOIN academic_years ay ON ay.id = s.academic_year_id
+   WHERE s.student_id = _student_id AND s.is_active = 1;
+END$$
+
+CREATE PROCEDURE sp_subject_attended_get(IN _stud_id VARCHAR(20), IN _course_code VARCHAR(30))
+BEGIN
+  SELECT sa.id, cs.id AS course_subject_id, sub.code, sub.description, cs.lec_units, cs.lab_units, cs.total_units,
+         cs.year_level, cs.semester, ay.acad_year, sa.final_grade, sa.remarks, sa.status
+    FROM subjects_attended sa
+    LEFT JOIN class_schedules cls ON cls.id = sa.class_schedule_id
+    JOIN course_subjects cs ON cs.id = IFNULL(sa.course_subject_id, cls.course_subject_id)
+    JOIN courses c ON c.id = cs.course_id
+    JOIN subjects sub ON sub.id = cs.subject_id
+    LEFT JOIN academic_years ay ON ay.id = sa.academic_year_id
+   WHERE sa.student_id = NULLIF(_stud_id, '') AND c.course_code = _course_code
+   ORDER BY ay.acad_year, sa.semester, sub.code;
+END$$
+
+CREATE PROCEDURE sp_course_subject_toevaluate_get(IN _course_code VARCHAR(30))
+BEGIN
+  SELECT cs.id, ay.acad_year, cs.year_level, cs.semester, sub.code, sub.description, cs.lec_units, cs.lab_units,
+         cs.total_units, cs.preq
+    FROM course_subjects cs
+    JOIN courses c ON c.id = cs.course_id
+    JOIN subjects sub ON sub.id = cs.subject_id
+    LEFT JOIN academic_years ay ON ay.id = cs.acad_year_id
+   WHERE c.course_code = _course_code AND cs.is_active = 1
+   ORDER BY ay.acad_year, cs.year_level, cs.semester, sub.code;
+END$$
+
+CREATE PROCEDURE sp_students_evaluated_add(IN _stud_id VARCHAR(20), IN _course_subj_id VARCHAR(20), IN _added_by VARCHAR(20))
+BEGIN
+  INSERT IGNORE INTO evaluated_subjects (student_id, course_subject_id, added_by)
+  VALUES (NULLIF(_stud_id, ''), NULLIF(_course_subj_id, ''), NULLIF(_added_by, ''));
+END$$
+
+-- Audit rows between two dates (whole days, either end optional) for one student number ('' = all).
+CREATE PROCEDURE sp_audit_logs_get(IN _date_from VARCHAR(30), IN _date_to VARCHAR(30), IN _student_id VARCHAR(30))
+BEGIN
+  SELECT a.id, a.date_added, u.fullname AS user_name, s.student_id,
+         CONCAT_WS(' ', CONCAT(s.family_name, ','), s.first_name, NULLIF(s.middle_name, '')) AS student_name,
+         a.action, a.description
+    FROM audit_logs a
+    LEFT JOIN users u ON u.id = a.user_id
+    LEFT JOIN students s ON s.id = a.student_id
+   WHERE (NULLIF(_date_from, '') IS NULL OR a.date_added >= DATE(_date_from))
+     AND (NULLIF(_date_to, '') IS NULL OR a.date_added < DATE(_date_to) + INTERVAL 1 DAY)
+     AND (NULLIF(_student_id, '') IS NULL OR s.student_id = _student_id)
+   ORDER BY a.date_added DESC, a.id DESC;
+END$$
+DELIMITER ;
