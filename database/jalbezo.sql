@@ -542,3 +542,337 @@ INSERT INTO users (fullname, username, password, privilege_id,
                    is_registrar, is_academe, is_accounting, is_cashiering)
 SELECT 'System Developer', 'developer', SHA2('developer', 256), id, 1, 1, 1, 1
   FROM user_privileges WHERE privilege_name = 'Developer';
+
+-- ===== Registrar procedures =====
+-- Faculty, PublicData (addresses), Scheduling, and Academe's subject requests. Ids that the program
+-- sends as text come in as VARCHAR and go through NULLIF(x, ''). In the subject-request calls
+-- _student_id is the student NUMBER (students.student_id).
+DELIMITER $$
+
+-- Active faculty only (a deactivated one leaves the lists), columns in the order the form reads.
+CREATE PROCEDURE sp_faculty_get()
+BEGIN
+  SELECT f.id, f.first_name, f.middle_name, f.last_name,
+         CONCAT(f.last_name, ', ', CONCAT_WS(' ', f.first_name, NULLIF(f.middle_name, ''))) AS name,
+         f.address, f.birth_date, f.mobile_no, f.emergency_contact, f.emergency_contact_no,
+         f.faculty_type, f.is_active, f.house_no, f.street, f.faculty_id, f.brgy_id
+    FROM faculty f WHERE f.is_active = 1 ORDER BY f.last_name, f.first_name;
+END$$
+
+CREATE PROCEDURE sp_faculty_add(IN _faculty_id VARCHAR(30), IN _last_name VARCHAR(60),
+  IN _first_name VARCHAR(60), IN _middle_name VARCHAR(60), IN _address VARCHAR(255),
+  IN _birth_date DATETIME, IN _mobile_no VARCHAR(30), IN _emergency_contact VARCHAR(150),
+  IN _emergency_contact_no VARCHAR(30), IN _faculty_type VARCHAR(50), IN _brgy_id VARCHAR(20),
+  IN _house_no VARCHAR(30), IN _street VARCHAR(100))
+BEGIN
+  INSERT INTO faculty (faculty_id, last_name, first_name, middle_name, address, birth_date, mobile_no,
+                       emergency_contact, emergency_contact_no, faculty_type, brgy_id, house_no, street)
+  VALUES (COALESCE(_faculty_id, ''), COALESCE(_last_name, ''), COALESCE(_first_name, ''), _middle_name,
+          _address, DATE(_birth_date), _mobile_no, _emergency_contact, _emergency_contact_no,
+          _faculty_type, NULLIF(_brgy_id, ''), _house_no, _street);
+END$$
+
+CREATE PROCEDURE sp_faculty_edit(IN _faculty_id VARCHAR(30), IN _last_name VARCHAR(60),
+  IN _first_name VARCHAR(60), IN _middle_name VARCHAR(60), IN _address VARCHAR(255),
+  IN _birth_date DATETIME, IN _mobile_no VARCHAR(30), IN _emergency_contact VARCHAR(150),
+  IN _emergency_contact_no VARCHAR(30), IN _faculty_type VARCHAR(50), IN _brgy_id VARCHAR(20),
+  IN _house_no VARCHAR(30), IN _street VARCHAR(100), IN _id INT)
+BEGIN
+  UPDATE faculty
+     SET faculty_id = COALESCE(_faculty_id, ''), last_name = COALESCE(_last_name, ''),
+         first_name = COALESCE(_first_name, ''), middle_name = _middle_name, address = _address,
+         birth_date = DATE(_birth_date), mobile_no = _mobile_no, emergency_contact = _emergency_contact,
+         emergency_contact_no = _emergency_contact_no, faculty_type = _faculty_type,
+         brgy_id = NULLIF(_brgy_id, ''), house_no = _house_no, street = _street
+   WHERE id = _id;
+END$$
+
+CREATE PROCEDURE sp_faculty_deactivate(IN _id INT)
+BEGIN
+  UPDATE faculty SET is_active = 0 WHERE id = _id;
+END$$
+
+-- Four result sets: provinces, districts, municipalities, barangays (with `address`, the barangay,
+-- town and province in one line, for pick lists).
+CREATE PROCEDURE sp_get_address()
+BEGIN
+  SELECT id, name FROM provinces ORDER BY name;
+  SELECT d.id, d.province_id, d.name, p.name AS province
+    FROM districts d LEFT JOIN provinces p ON p.id = d.province_id ORDER BY p.name, d.name;
+  SELECT m.id, m.province_id, m.district_id, m.name, p.name AS province
+    FROM municipalities m LEFT JOIN provinces p ON p.id = m.province_id ORDER BY p.name, m.name;
+  SELECT b.id, b.municipality_id, b.district_id, b.name, m.name AS municipality, p.name AS province,
+         CONCAT_WS(', ', b.name, m.name, p.name) AS address
+    FROM barangays b LEFT JOIN municipalities m ON m.id = b.municipality_id
+    LEFT JOIN provinces p ON p.id = m.province_id ORDER BY p.name, m.name, b.name;
+END$$
+
+-- _mode: Province, District (under _province_id), Municipality (under _province_id) or Barangay
+-- (under _municipal_id); a district id of 0 means none.
+CREATE PROCEDURE sp_address_add(IN _province_id INT, IN _municipal_id INT, IN _district_id INT,
+  IN _addname VARCHAR(100), IN _mode VARCHAR(20))
+BEGIN
+  CASE
+    WHEN _mode = 'Province' THEN INSERT INTO provinces (name) VALUES (_addname);
+    WHEN _mode = 'District' THEN INSERT INTO districts (province_id, name) VALUES (_province_id, _addname);
+    WHEN _mode IN ('Municipality', 'Municipal') THEN
+      INSERT INTO municipalities (province_id, district_id, name) VALUES (_province_id, NULLIF(_district_id, 0), _addname);
+    WHEN _mode = 'Barangay' THEN
+      INSERT INTO barangays (municipality_id, district_id, name) VALUES (_municipal_id, NULLIF(_district_id, 0), _addname);
+    ELSE SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Unknown address mode';
+  END CASE;
+END$$
+
+-- Renames the entry of _mode; a parent id of 0 keeps the parent it has.
+CREATE PROCEDURE sp_address_edit(IN _province_id INT, IN _municipal_id INT, IN _barangay_id INT,
+  IN _district_id INT, IN _editname VARCHAR(100), IN _mode VARCHAR(20))
+BEGIN
+  CASE
+    WHEN _mode = 'Province' THEN UPDATE provinces SET name = _editname WHERE id = _province_id;
+    WHEN _mode = 'District' THEN
+      UPDATE districts SET name = _editname, province_id = COALESCE(NULLIF(_province_id, 0), province_id)
+       WHERE id = _district_id;
+    WHEN _mode IN ('Municipality', 'Municipal') THEN
+      UPDATE municipalities SET name = _editname, province_id = COALESCE(NULLIF(_province_id, 0), province_id),
+             district_id = NULLIF(_district_id, 0) WHERE id = _municipal_id;
+    WHEN _mode = 'Barangay' THEN
+      UPDATE barangays SET name = _editname, municipality_id = COALESCE(NULLIF(_municipal_id, 0), municipality_id),
+             district_id = NULLIF(_district_id, 0) WHERE id = _barangay_id;
+    ELSE SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Unknown address mode';
+  END CASE;
+END$$
+
+-- Deletes a province with its districts, towns and barangays, a town with its barangays, or a barangay.
+CREATE PROCEDURE sp_address_delete(IN _province_id INT, IN _municipal_id INT, IN _barangay_id INT,
+  IN _mode VARCHAR(20))
+BEGIN
+  CASE
+    WHEN _mode = 'Province' THEN
+      DELETE b FROM barangays b JOIN municipalities m ON m.id = b.municipality_id WHERE m.province_id = _province_id;
+      DELETE FROM municipalities WHERE province_id = _province_id;
+      DELETE FROM districts WHERE province_id = _province_id;
+      DELETE FROM provinces WHERE id = _province_id;
+    WHEN _mode IN ('Municipality', 'Municipal') THEN
+      DELETE FROM barangays WHERE municipality_id = _municipal_id;
+      DELETE FROM municipalities WHERE id = _municipal_id;
+    WHEN _mode = 'Barangay' THEN DELETE FROM barangays WHERE id = _barangay_id;
+    ELSE SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Unknown address mode';
+  END CASE;
+END$$
+
+-- Active schedule titles; an empty filter matches every value.
+CREATE PROCEDURE sp_schedule_parent_get(IN _course_id VARCHAR(20), IN _sem VARCHAR(10),
+  IN _year_level VARCHAR(10), IN _type VARCHAR(50))
+BEGIN
+  SELECT id, title, course_id, semester, year_level, schedule_type
+    FROM schedule_parents
+   WHERE is_active = 1
+     AND (NULLIF(_course_id, '') IS NULL OR course_id = _course_id)
+     AND (NULLIF(_sem, '') IS NULL OR semester = _sem)
+     AND (NULLIF(_year_level, '') IS NULL OR year_level = _year_level)
+     AND (NULLIF(_type, '') IS NULL OR schedule_type = _type)
+   ORDER BY title;
+END$$
+
+CREATE PROCEDURE sp_schedule_parent_add(IN _course_id VARCHAR(20), IN _title VARCHAR(150),
+  IN _sem VARCHAR(10), IN _year_level VARCHAR(10), IN _type VARCHAR(50))
+BEGIN
+  INSERT INTO schedule_parents (course_id, title, semester, year_level, schedule_type)
+  VALUES (NULLIF(_course_id, ''), TRIM(_title), NULLIF(_sem, ''), NULLIF(_year_level, ''), COALESCE(_type, ''));
+END$$
+
+-- _mode is the title's new active flag: 0 deactivates it (its classes are no longer offered), 1 restores it.
+CREATE PROCEDURE sp_schedule_parent_deactivate(IN _mode INT, IN _id VARCHAR(20))
+BEGIN
+  UPDATE schedule_parents SET is_active = (_mode <> 0) WHERE id = NULLIF(_id, '');
+END$$
+
+-- The classes of one title, by section.
+CREATE PROCEDURE sp_class_schedule_get(IN _schedule_parent_id VARCHAR(20))
+BEGIN
+  SELECT cs.id, cs.section, s.code, s.description, c.lec_units, c.lab_units, c.total_units,
+         cs.instructor_id, CONCAT(f.last_name, ', ', CONCAT_WS(' ', f.first_name, NULLIF(f.middle_name, ''))) AS instructor,
+         cs.schedule
+    FROM class_schedules cs
+    JOIN course_subjects c ON c.id = cs.course_subject_id
+    JOIN subjects s ON s.id = c.subject_id
+    LEFT JOIN faculty f ON f.id = cs.instructor_id
+   WHERE cs.schedule_parent_id = NULLIF(_schedule_parent_id, '') AND cs.is_active = 1
+   ORDER BY cs.section, s.code;
+END$$
+
+-- A new section (the next number) under title _id: one class per curriculum subject of the program,
+-- year level and semester, from the program's latest curriculum year that has them.
+CREATE PROCEDURE sp_class_schedule_add_section(IN _id VARCHAR(20), IN _course_id VARCHAR(20))
+BEGIN
+  DECLARE _parent, _course, _year, _sem, _acad, _section INT;
+  SELECT id, COALESCE(NULLIF(_course_id, ''), course_id), year_level, semester
+    INTO _parent, _course, _year, _sem
+    FROM schedule_parents WHERE id = NULLIF(_id, '') AND is_active = 1;
+  IF _parent IS NULL THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'No such active schedule title';
+  END IF;
+  SELECT MAX(acad_year_id) INTO _acad FROM course_subjects
+   WHERE course_id = _course AND year_level = _year AND semester = _sem AND is_active = 1;
+  IF _acad IS NULL THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'The program has no subjects for this year level and semester';
+  END IF;
+  SELECT COALESCE(MAX(section), 0) + 1 INTO _section FROM class_schedules WHERE schedule_parent_id = _parent;
+  INSERT INTO class_schedules (schedule_parent_id, section, course_subject_id)
+  SELECT _parent, _section, id FROM course_subjects
+   WHERE course_id = _course AND acad_year_id = _acad AND year_level = _year AND semester = _sem AND is_active = 1;
+END$$
+
+-- Sets a class's instructor (faculty.id, '' for none) and schedule text (carriage returns dropped).
+CREATE PROCEDURE sp_class_schedule_update(IN _instructor VARCHAR(20), IN _schedule VARCHAR(255), IN _id VARCHAR(20))
+BEGIN
+  UPDATE class_schedules
+     SET instructor_id = NULLIF(_instructor, ''), schedule = NULLIF(REPLACE(_schedule, '\r', ''), '')
+   WHERE id = NULLIF(_id, '');
+END$$
+
+-- The classes of active titles offered to a program's year level, every semester.
+CREATE PROCEDURE sp_class_schedule_selection_get(IN _course_id VARCHAR(20), IN _year_level VARCHAR(10))
+BEGIN
+  SELECT cs.id, p.id AS schedule_parent_id, p.title, p.schedule_type, p.semester, cs.section, s.code,
+         s.description AS subject_name, c.lec_units, c.lab_units, c.total_units,
+         CONCAT(f.last_name, ', ', CONCAT_WS(' ', f.first_name, NULLIF(f.middle_name, ''))) AS instructor, cs.schedule
+    FROM class_schedules cs
+    JOIN schedule_parents p ON p.id = cs.schedule_parent_id
+    JOIN course_subjects c ON c.id = cs.course_subject_id
+    JOIN subjects s ON s.id = c.subject_id
+    LEFT JOIN faculty f ON f.id = cs.instructor_id
+   WHERE p.is_active = 1 AND cs.is_active = 1
+     AND p.course_id = NULLIF(_course_id, '') AND p.year_level = NULLIF(_year_level, '')
+   ORDER BY p.semester, p.title, cs.section, s.code;
+END$$
+
+-- The classes offered to a program's year level in a semester, less the subjects the student already
+-- has (requested, enrolled or passed; a dropped or failed one may be taken again).
+CREATE PROCEDURE sp_subject_request_get(IN _student_id VARCHAR(30), IN _course_id VARCHAR(20),
+  IN _year_level VARCHAR(10), IN _semester VARCHAR(10))
+BEGIN
+  SELECT cs.id, cs.section, p.semester, s.code, s.description AS subject_name, c.lec_units, c.lab_units,
+         c.total_units, COALESCE(c.preq, s.preq) AS preq,
+         CONCAT(f.last_name, ', ', CONCAT_WS(' ', f.first_name, NULLIF(f.middle_name, ''))) AS instructor, cs.schedule
+    FROM class_schedules cs
+    JOIN schedule_parents p ON p.id = cs.schedule_parent_id
+    JOIN course_subjects c ON c.id = cs.course_subject_id
+    JOIN subjects s ON s.id = c.subject_id
+    LEFT JOIN faculty f ON f.id = cs.instructor_id
+   WHERE p.is_active = 1 AND cs.is_active = 1 AND p.course_id = NULLIF(_course_id, '')
+     AND p.year_level = NULLIF(_year_level, '') AND p.semester = NULLIF(_semester, '')
+     AND NOT EXISTS (SELECT 1 FROM subjects_attended sa JOIN students st ON st.id = sa.student_id
+                      WHERE st.student_id = _student_id AND sa.course_subject_id = cs.course_subject_id
+                        AND sa.status <> 'Dropped' AND COALESCE(sa.remarks, '') <> 'Failed')
+   ORDER BY cs.section, s.code;
+END$$
+
+-- Stores one subjects_attended row per id@code pair of _subject_requested (id = class_schedules.id),
+-- with _status and _semester; each class must be the subject `code` offered to program _course_code.
+-- All or nothing.
+CREATE PROCEDURE sp_subject_attended_request(IN _student_id VARCHAR(30), IN _course_code VARCHAR(30),
+  IN _status VARCHAR(20), IN _added_by VARCHAR(20), IN _subject_requested TEXT, IN _semester VARCHAR(10))
+BEGIN
+  DECLARE _student, _class, _cs INT;
+  DECLARE _rest TEXT DEFAULT COALESCE(_subject_requested, '');
+  DECLARE _class_id, _code VARCHAR(60);
+  DECLARE _msg VARCHAR(200);
+  DECLARE EXIT HANDLER FOR SQLEXCEPTION BEGIN ROLLBACK; RESIGNAL; END;
+  SELECT id INTO _student FROM students WHERE student_id = _student_id AND is_active = 1 ORDER BY id DESC LIMIT 1;
+  IF _student IS NULL THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Student not found';
+  END IF;
+  START TRANSACTION;
+  WHILE _rest <> '' DO
+    SET _class_id = SUBSTRING_INDEX(_rest, '@', 1);
+    SET _rest = IF(LOCATE('@', _rest) > 0, SUBSTRING(_rest, LOCATE('@', _rest) + 1), '');
+    SET _code = SUBSTRING_INDEX(_rest, '@', 1);
+    SET _rest = IF(LOCATE('@', _rest) > 0, SUBSTRING(_rest, LOCATE('@', _rest) + 1), '');
+    SET _class = NULL;
+    SELECT cs.id, cs.course_subject_id INTO _class, _cs
+      FROM class_schedules cs
+      JOIN schedule_parents p ON p.id = cs.schedule_parent_id
+      JOIN courses co ON co.id = p.course_id
+      JOIN course_subjects c ON c.id = cs.course_subject_id
+      JOIN subjects s ON s.id = c.subject_id
+     WHERE cs.id = _class_id AND s.code = _code AND co.course_code = _course_code;
+    IF _class IS NULL THEN
+      SET _msg = CONCAT('Subject ', _code, ' (', _class_id, ') is not offered to ', COALESCE(_course_code, ''));
+      SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = _msg;
+    END IF;
+    INSERT INTO subjects_attended (student_id, class_schedule_id, course_subject_id, academic_year_id,
+                                   year_level, semester, status, added_by)
+    SELECT id, _class, _cs, academic_year_id, year_level, NULLIF(_semester, ''),
+           COALESCE(NULLIF(_status, ''), 'Requesting'), NULLIF(_added_by, '')
+      FROM students WHERE id = _student;
+  END WHILE;
+  COMMIT;
+END$$
+
+-- Adds a class to a student as Enrolled, in the class's semester; refused when the student already
+-- has that subject requested or enrolled.
+CREATE PROCEDURE sp_subjects_attended_additional_subject(IN _student_id VARCHAR(30), IN _schedule_id INT,
+  IN _user_id VARCHAR(20))
+BEGIN
+  DECLARE _student, _cs, _sem INT;
+  SELECT id INTO _student FROM students WHERE student_id = _student_id AND is_active = 1 ORDER BY id DESC LIMIT 1;
+  SELECT cs.course_subject_id, p.semester INTO _cs, _sem
+    FROM class_schedules cs JOIN schedule_parents p ON p.id = cs.schedule_parent_id
+   WHERE cs.id = _schedule_id AND cs.is_active = 1 AND p.is_active = 1;
+  IF _student IS NULL OR _cs IS NULL THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'No such student or class';
+  END IF;
+  IF EXISTS (SELECT 1 FROM subjects_attended WHERE student_id = _student AND course_subject_id = _cs
+                AND status IN ('Requesting', 'Enrolled')) THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'The student already has this subject';
+  END IF;
+  INSERT INTO subjects_attended (student_id, class_schedule_id, course_subject_id, academic_year_id,
+                                 year_level, semester, status, added_by)
+  SELECT id, _schedule_id, _cs, academic_year_id, year_level, _sem, 'Enrolled', NULLIF(_user_id, '')
+    FROM students WHERE id = _student;
+END$$
+
+-- Removes one of the student's subjects_attended rows (_subject_id = its id); none matching: nothing.
+CREATE PROCEDURE sp_subjects_attended_remove(IN _student_id VARCHAR(30), IN _subject_id INT)
+BEGIN
+  DELETE sa FROM subjects_attended sa JOIN students st ON st.id = sa.student_id
+   WHERE sa.id = _subject_id AND st.student_id = _student_id;
+END$$
+
+-- The students who may request subjects: finalized, active, with a student number.
+CREATE PROCEDURE sp_subjects_attended_students_get()
+BEGIN
+  SELECT st.id, st.student_id, st.family_name AS last_name, st.first_name, st.middle_name,
+         CONCAT(st.family_name, ', ', CONCAT_WS(' ', st.first_name, NULLIF(st.middle_name, ''))) AS name,
+         st.sex, st.course_id, c.course_code, st.year_level, st.semester
+    FROM students st LEFT JOIN courses c ON c.id = st.course_id
+   WHERE st.is_finalized = 1 AND st.is_active = 1 AND COALESCE(st.student_id, '') <> ''
+   ORDER BY st.family_name, st.first_name;
+END$$
+
+-- A student's subjects with a status ('' = every status).
+CREATE PROCEDURE sp_subject_attended_requesting_get(IN _student_id VARCHAR(30), IN _status VARCHAR(20))
+BEGIN
+  SELECT sa.id, sa.class_schedule_id, cs.section, sa.semester, s.code, s.description AS subject_name,
+         c.lec_units, c.lab_units, c.total_units,
+         CONCAT(f.last_name, ', ', CONCAT_WS(' ', f.first_name, NULLIF(f.middle_name, ''))) AS instructor,
+         cs.schedule, sa.status, sa.date_added
+    FROM subjects_attended sa
+    JOIN students st ON st.id = sa.student_id
+    LEFT JOIN class_schedules cs ON cs.id = sa.class_schedule_id
+    LEFT JOIN course_subjects c ON c.id = sa.course_subject_id
+    LEFT JOIN subjects s ON s.id = c.subject_id
+    LEFT JOIN faculty f ON f.id = cs.instructor_id
+   WHERE st.student_id = _student_id AND (NULLIF(_status, '') IS NULL OR sa.status = _status)
+   ORDER BY sa.semester, s.code;
+END$$
+DELIMITER ;
+
+-- Seed: a short address list, so that an address can be picked.
+INSERT INTO provinces (id, name) VALUES (1, 'Bohol'), (2, 'Cebu');
+INSERT INTO municipalities (id, province_id, name) VALUES
+  (1, 1, 'Tagbilaran City'), (2, 1, 'Panglao'), (3, 2, 'Cebu City'), (4, 2, 'Mandaue City');
+INSERT INTO barangays (municipality_id, name) VALUES
+  (1, 'Cogon'), (1, 'Dao'), (1, 'Poblacion I'), (2, 'Bolod'), (2, 'Danao'), (2, 'Tawala'),
+  (3, 'Lahug'), (3, 'Mabolo'), (4, 'Banilad'), (4, 'Subangdaku');
