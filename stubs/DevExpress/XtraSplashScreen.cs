@@ -43,7 +43,8 @@ namespace DevExpress.XtraSplashScreen
         {
             var f = WaitForm;
             WaitForm = null;
-            if (f != null && !f.IsDisposed) f.Close();
+            // Dispose, not Close: Mono ignores Close on a form while a modal dialog it does not belong to is active.
+            if (f != null && !f.IsDisposed) f.Dispose();
         }
 
         public void SetWaitFormCaption(string caption) => WaitForm?.SetCaption(caption);
