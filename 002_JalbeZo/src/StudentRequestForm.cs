@@ -163,7 +163,7 @@ namespace JalbeZo
                                 string PreviousSplitter = ScheduleSplitter;
 
                                 
-                                Scheduleflag = ScheduleChecker(dateandtime, checkedrows);
+                                Scheduleflag |= ScheduleChecker(dateandtime, checkedrows.Where(c => c != d).ToList());
                                 // This moves past the next '\n', not past the ','. When no '\n' is
                                 // left, IndexOf gives -1 and Substring returns the whole string
                                 // again. For "MW 7:30 - 9:00,\nF 1:00 - 2:00" the first pass takes
@@ -227,8 +227,8 @@ namespace JalbeZo
         }
 
         /// <summary>
-        /// Scans every selected row's schedule for a piece equal to DateandTime. It returns true
-        /// when any exact text match is found.
+        /// Scans the schedules of the rows it is given (the other selected rows) for a piece equal
+        /// to DateandTime. It returns true when any exact text match is found.
         /// </summary>
         private bool ScheduleChecker(string DateandTime, List<int> ScheduleChecker)
         {
@@ -243,7 +243,7 @@ namespace JalbeZo
             string start = timeRange.Substring(0, timeRange.IndexOf(' ')); // starttime encode
             string end = timeRange.Substring(timeRange.IndexOf('-') + 1, timeRange.Length - timeRange.IndexOf('-') - 1); //endtime encode
 
-            checkedrows.ForEach(c =>
+            ScheduleChecker.ForEach(c =>
             {
                 subject_codeChecker = this.gvSubjects.GetRowCellValue(c, "code").ToString().Trim();
                 string dateandtimechecker = this.gvSubjects.GetRowCellValue(c, "schedule").ToString().Trim();
