@@ -542,3 +542,162 @@ INSERT INTO users (fullname, username, password, privilege_id,
                    is_registrar, is_academe, is_accounting, is_cashiering)
 SELECT 'System Developer', 'developer', SHA2('developer', 256), id, 1, 1, 1, 1
   FROM user_privileges WHERE privilege_name = 'Developer';
+
+-- ===== Backend procedures =====
+-- Users, UserPrivilege, Supervisory, SoftwareRevisions. Ids the program sends as text are VARCHAR
+-- and converted with NULLIF(x, ''); flags sent as text count as set when '1' or 'True'.
+DELIMITER $$
+-- Users.GetUsers: every account with its privilege type, rights and program; _id is the logged-in
+-- user, and Developer accounts are listed only to a Developer.
+CREATE PROCEDURE sp_users_get(IN _id VARCHAR(20))
+BEGIN
+  SELECT u.id, u.faculty_id, u.fullname, u.username, p.privilege_name AS privilege_type,
+         u.is_registrar, u.is_academe, u.is_accounting, u.is_cashiering,
+         u.academe_admin_course, c.course_code, u.is_active
+    FROM users u
+    JOIN user_privileges p ON p.id = u.privilege_id
+    LEFT JOIN courses c ON c.id = u.academe_admin_course
+   WHERE p.privilege_name <> 'Developer'
+      OR EXISTS (SELECT 1 FROM users me JOIN user_privileges mp ON mp.id = me.privilege_id
+                  WHERE me.id = NULLIF(_id, '') AND mp.privilege_name = 'Developer')
+   ORDER BY u.id;
+END$$
+
+-- Users.AddUser: _user_id is the faculty member (faculty.id) the account belongs to, '' for none;
+-- _privilege_type is a privilege_name; _academe_admin_course a courses.id or ''.
+CREATE PROCEDURE sp_users_add(IN _user_id VARCHAR(20), IN _fullname VARCHAR(150), IN _username VARCHAR(50),
+  IN _password VARCHAR(255), IN _added_by VARCHAR(20), IN _academe_admin_course VARCHAR(20),
+  IN _privilege_type VARCHAR(50), IN _is_registrar INT, IN _is_academe INT, IN _is_cashiering INT,
+  IN _is_accounting INT)
+BEGIN
+  INSERT INTO users (faculty_id, fullname, username, password, privilege_id, is_registrar, is_academe,
+                     is_accounting, is_cashiering, academe_admin_course, added_by)
+  VALUES (NULLIF(_user_id, ''), _fullname, _username, SHA2(_password, 256),
+          (SELECT id FROM user_privileges WHERE privilege_name = _privilege_type),
+          _is_registrar, _is_academe, _is_accounting, _is_cashiering,
+          NULLIF(_academe_admin_course, ''), NULLIF(_added_by, ''));
+END$$
+
+-- Users.EditUser: _id is the account (users.id), _user_id as in sp_users_add; the password changes
+-- only when _passchange is set.
+CREATE PROCEDURE sp_users_edit(IN _user_id VARCHAR(20), IN _fullname VARCHAR(150), IN _username VARCHAR(50),
+  IN _password VARCHAR(255), IN _passchange VARCHAR(10), IN _id VARCHAR(20), IN _is_registrar INT,
+  IN _privilege_type VARCHAR(50), IN _is_academe INT, IN _is_accounting INT, IN _is_cashiering INT,
+  IN _academe_admin_course VARCHAR(20))
+BEGIN
+  UPDATE users
+     SET faculty_id = NULLIF(_user_id, ''), fullname = _fullname, username = _username,
+         password = IF(_passchange IN ('1', 'True'), SHA2(_password, 256), password),
+         privilege_id = (SELECT id FROM user_privileges WHERE privilege_name = _privilege_type),
+         is_registrar = _is_registrar, is_academe = _is_academe, is_accounting = _is_accounting,
+         is_cashiering = _is_cashiering, academe_admin_course = NULLIF(_academe_admin_course, '')
+   WHERE id = NULLIF(_id, '');
+END$$
+
+-- Users.SaveUser: adds the account when no user has _id (0 for a new one), else updates it; the full
+-- name is built from the parts; an empty password keeps the stored one; _course_id 0 = no program.
+CREATE PROCEDURE sp_users_save(IN _id INT, IN _faculty_id VARCHAR(20), IN _fname VARCHAR(60),
+  IN _mname VARCHAR(60), IN _surname VARCHAR(60), IN _name_ext VARCHAR(10), IN _username VARCHAR(50),
+  IN _password VARCHAR(255), IN _is_active INT, IN _privilege_id INT, IN _course_id INT,
+  IN _added_by VARCHAR(20))
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM users WHERE id = _id) THEN
+    INSERT INTO users (username, password, privilege_id, added_by)
+    VALUES (_username, SHA2(IFNULL(_password, ''), 256), _privilege_id, NULLIF(_added_by, ''));
+    SET _id = LAST_INSERT_ID();
+  END IF;
+  UPDATE users
+     SET faculty_id = NULLIF(_faculty_id, ''), fname = _fname, mname = NULLIF(_mname, ''),
+         surname = _surname, name_ext = NULLIF(_name_ext, ''),
+         fullname = CONCAT_WS(' ', NULLIF(_fname, ''), NULLIF(_mname, ''), NULLIF(_surname, ''), NULLIF(_name_ext, '')),
+         username = _username, is_active = _is_active, privilege_id = _privilege_id,
+         password = IF(IFNULL(_password, '') = '', password, SHA2(_password, 256)),
+         academe_admin_course = NULLIF(_course_id, 0)
+   WHERE id = _id;
+END$$
+
+-- Users.DeactivateUser: sets the account's is_active to the value given.
+CREATE PROCEDURE sp_users_deactivate(IN _id INT, IN _is_active INT)
+BEGIN
+  UPDATE users SET is_active = _is_active WHERE id = _id;
+END$$
+
+-- Users.GetPrivilege: two result sets, the privilege types (privilege_name) and the programs an
+-- account can administer.
+CREATE PROCEDURE sp_user_privilege_get()
+BEGIN
+  SELECT id, privilege_name FROM user_privileges WHERE is_active = 1 ORDER BY id;
+  SELECT id, course_code, course_description FROM courses WHERE is_active = 1 ORDER BY course_code;
+END$$
+
+-- UserPrivilege.GetUsers: the privilege profiles with all their flags.
+CREATE PROCEDURE sp_users_privilege_get()
+BEGIN
+  SELECT * FROM user_privileges ORDER BY id;
+END$$
+
+-- UserPrivilege.SavePrivilege: adds the profile when none has _id (0 for a new one), else updates it.
+CREATE PROCEDURE sp_users_privilege_save(IN _id INT, IN _privilege_name VARCHAR(50),
+  IN _can_view_student_list VARCHAR(10), IN _can_access_grading VARCHAR(10), IN _can_approve_grading VARCHAR(10),
+  IN _can_manage_student_request VARCHAR(10), IN _can_manage_schedules VARCHAR(10),
+  IN _can_manage_pre_registration VARCHAR(10), IN _can_manage_registrar_reports VARCHAR(10),
+  IN _can_receive_grading VARCHAR(10), IN _can_manage_faculties VARCHAR(10), IN _can_manage_strands VARCHAR(10),
+  IN _can_audit VARCHAR(10), IN _can_manage_accounting VARCHAR(10), IN _can_manage_accounting_settings VARCHAR(10),
+  IN _can_manage_payments VARCHAR(10), IN _can_manage_backend_settings VARCHAR(10),
+  IN _can_manage_id_printing VARCHAR(10), IN _can_manage_monitoring VARCHAR(10), IN _is_program_chair VARCHAR(10),
+  IN _is_developer VARCHAR(10), IN _is_administrator VARCHAR(10), IN _is_guidance VARCHAR(10),
+  IN _can_evaluate_enrollees VARCHAR(10), IN _added_by VARCHAR(20))
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM user_privileges WHERE id = _id) THEN
+    INSERT INTO user_privileges (privilege_name, added_by) VALUES (_privilege_name, NULLIF(_added_by, ''));
+    SET _id = LAST_INSERT_ID();
+  END IF;
+  UPDATE user_privileges
+     SET privilege_name = _privilege_name,
+         can_view_student_list = _can_view_student_list IN ('1', 'True'),
+         can_access_grading = _can_access_grading IN ('1', 'True'),
+         can_approve_grading = _can_approve_grading IN ('1', 'True'),
+         can_manage_student_request = _can_manage_student_request IN ('1', 'True'),
+         can_manage_schedules = _can_manage_schedules IN ('1', 'True'),
+         can_manage_pre_registration = _can_manage_pre_registration IN ('1', 'True'),
+         can_manage_registrar_reports = _can_manage_registrar_reports IN ('1', 'True'),
+         can_receive_grading = _can_receive_grading IN ('1', 'True'),
+         can_manage_faculties = _can_manage_faculties IN ('1', 'True'),
+         can_manage_strands = _can_manage_strands IN ('1', 'True'),
+         can_audit = _can_audit IN ('1', 'True'),
+         can_manage_accounting = _can_manage_accounting IN ('1', 'True'),
+         can_manage_accounting_settings = _can_manage_accounting_settings IN ('1', 'True'),
+         can_manage_payments = _can_manage_payments IN ('1', 'True'),
+         can_manage_backend_settings = _can_manage_backend_settings IN ('1', 'True'),
+         can_manage_id_printing = _can_manage_id_printing IN ('1', 'True'),
+         can_manage_monitoring = _can_manage_monitoring IN ('1', 'True'),
+         is_program_chair = _is_program_chair IN ('1', 'True'),
+         is_developer = _is_developer IN ('1', 'True'),
+         is_administrator = _is_administrator IN ('1', 'True'),
+         is_guidance = _is_guidance IN ('1', 'True'),
+         can_evaluate_enrollees = _can_evaluate_enrollees IN ('1', 'True')
+   WHERE id = _id;
+END$$
+
+-- Supervisory.GetSupervisoryControls / UpdateSupervisoryControls.
+CREATE PROCEDURE sp_supervisory_get()
+BEGIN
+  SELECT id, name, description, control FROM supervisory_controls ORDER BY id;
+END$$
+
+CREATE PROCEDURE sp_supervisory_update(IN _id INT, IN _control INT)
+BEGIN
+  UPDATE supervisory_controls SET control = _control WHERE id = _id;
+END$$
+
+-- SoftwareRevisions.GetLatest: the newest release marked latest, by position: version, core, dal,
+-- app, sop download addresses.
+CREATE PROCEDURE sp_software_get_is_latest()
+BEGIN
+  SELECT version, core_url AS core, dal_url AS dal, app_url AS app, sop_url AS sop
+    FROM software_revisions WHERE is_latest = 1 ORDER BY id DESC LIMIT 1;
+END$$
+DELIMITER ;
+
+-- Seed: the release this build is (PublicVariables.ProjectVersion), so Check for Updates has a row.
+INSERT INTO software_revisions (version, is_latest) VALUES ('1.0.0', 1);
