@@ -118,6 +118,7 @@ namespace JalbeZo
             this.btnCancel.Size = new System.Drawing.Size(121, 38);
             this.btnCancel.TabIndex = 7;
             this.btnCancel.Text = "Cancel & Close";
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // SoftwareUpdater
             // 

@@ -128,6 +128,11 @@ namespace JalbeZo
         }
 
 
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
         #endregion Button, Backgroud Worker Events.
         #region Download methods
         private void btnDownload_Click(object sender, EventArgs e)
