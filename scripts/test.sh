@@ -3,4 +3,4 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 bash scripts/db.sh
-xvfb-run -a dotnet test tests/JalbeZo.Tests.csproj "$@"
+timeout 1800 xvfb-run -a dotnet test tests/JalbeZo.Tests.csproj "$@"

@@ -52,8 +52,12 @@ namespace JalbeZo.Tests
             while (!Run(condition))
             {
                 if (DateTime.Now > end)
-                    throw new TimeoutException("Timed out waiting for " + what + "; open message boxes: " +
-                        string.Join(" | ", Run(() => Application.OpenForms.Cast<Form>().Where(IsMessageBox).Select(Text).ToArray())));
+                {
+                    var boxes = string.Join(" | ", Run(() => Application.OpenForms.Cast<Form>().Where(IsMessageBox).Select(Text).ToArray()));
+                    // Modal windows left open would keep the test run from ending.
+                    Run(() => { foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) form.DialogResult = DialogResult.Cancel; });
+                    throw new TimeoutException("Timed out waiting for " + what + "; open message boxes: " + boxes);
+                }
                 Thread.Sleep(50);
             }
         }
