@@ -542,3 +542,132 @@ INSERT INTO users (fullname, username, password, privilege_id,
                    is_registrar, is_academe, is_accounting, is_cashiering)
 SELECT 'System Developer', 'developer', SHA2('developer', 256), id, 1, 1, 1, 1
   FROM user_privileges WHERE privilege_name = 'Developer';
+
+-- ===== Academe procedures =====
+-- Programs (courses), school years (academic_years), subjects and curriculum entries
+-- (course_subjects). Duplicates are refused with a message; ids and numbers arrive as text.
+DELIMITER $$
+-- AcademeForm: one program's curriculum for one curriculum year (_acad_year = year id);
+-- year_level as text (the form relabels summer rows), semester 3 = Summer.
+CREATE PROCEDURE sp_course_subject_get(IN _course_code VARCHAR(30), IN _acad_year VARCHAR(20))
+BEGIN
+  SELECT CAST(cs.year_level AS CHAR) AS year_level, cs.semester, s.code, s.description,
+         cs.lec_units, cs.lab_units, cs.total_units, cs.preq
+    FROM course_subjects cs
+    JOIN courses c ON c.id = cs.course_id
+    JOIN subjects s ON s.id = cs.subject_id
+   WHERE c.course_code = _course_code AND cs.acad_year_id = NULLIF(_acad_year, '') AND cs.is_active = 1
+   ORDER BY cs.year_level, cs.semester, s.code;
+END$$
+
+-- GetProgramSubjects: the curriculum of every program and year.
+CREATE PROCEDURE sp_course_subjects_get()
+BEGIN
+  SELECT cs.id, cs.course_id, c.course_code, c.course_description, cs.acad_year_id, a.acad_year,
+         cs.year_level, cs.semester, cs.subject_id, s.code, s.description,
+         cs.lec_units, cs.lab_units, cs.total_units, cs.preq
+    FROM course_subjects cs
+    JOIN courses c ON c.id = cs.course_id
+    JOIN academic_years a ON a.id = cs.acad_year_id
+    JOIN subjects s ON s.id = cs.subject_id
+   WHERE cs.is_active = 1
+   ORDER BY c.course_code, a.acad_year, cs.year_level, cs.semester, s.code;
+END$$
+
+CREATE PROCEDURE sp_subjects_get()
+BEGIN
+  SELECT id, code, description, lec_units, lab_units, total_units, preq
+    FROM subjects WHERE is_active = 1 ORDER BY code;
+END$$
+
+-- _added_by is the user's faculty id (PublicVariables.FacultyID): stored as that user's users.id.
+CREATE PROCEDURE sp_subjects_add(IN _code VARCHAR(30), IN _description VARCHAR(200), IN _lec VARCHAR(10),
+  IN _lab VARCHAR(10), IN _total VARCHAR(10), IN _preq VARCHAR(255), IN _added_by VARCHAR(20))
+BEGIN
+  IF EXISTS (SELECT 1 FROM subjects WHERE code = _code) THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'The subject code already exists.';
+  END IF;
+  INSERT INTO subjects (code, description, lec_units, lab_units, total_units, preq, added_by)
+  VALUES (_code, _description, _lec, _lab, _total, NULLIF(_preq, ''),
+          (SELECT id FROM users WHERE faculty_id = NULLIF(_added_by, '') ORDER BY id LIMIT 1));
+END$$
+
+-- subjects keeps no editor, so _added_by is not stored.
+CREATE PROCEDURE sp_subjects_edit(IN _code VARCHAR(30), IN _description VARCHAR(200), IN _lec VARCHAR(10),
+  IN _lab VARCHAR(10), IN _total VARCHAR(10), IN _preq VARCHAR(255), IN _id VARCHAR(20), IN _added_by VARCHAR(20))
+BEGIN
+  IF EXISTS (SELECT 1 FROM subjects WHERE code = _code AND id <> NULLIF(_id, '')) THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'The subject code already exists.';
+  END IF;
+  UPDATE subjects SET code = _code, description = _description, lec_units = _lec, lab_units = _lab,
+         total_units = _total, preq = NULLIF(_preq, '')
+   WHERE id = NULLIF(_id, '');
+END$$
+
+-- AddAcademeForm: _course_subject = subjects.id, _subject_code = the program's course_code,
+-- _acad_year = year id; a subject is once in a program's curriculum for a year.
+CREATE PROCEDURE sp_course_subject_add(IN _course_subject VARCHAR(20), IN _subject_code VARCHAR(30),
+  IN _acad_year VARCHAR(20), IN _year_level VARCHAR(10), IN _semester VARCHAR(10), IN _added_by VARCHAR(20),
+  IN _lec_units VARCHAR(10), IN _lab_units VARCHAR(10), IN _total_units VARCHAR(10), IN _preq VARCHAR(255))
+BEGIN
+  DECLARE _course_id INT;
+  SET _course_id = (SELECT id FROM courses WHERE course_code = _subject_code);
+  IF _course_id IS NULL THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'The program does not exist.';
+  END IF;
+  IF EXISTS (SELECT 1 FROM course_subjects WHERE course_id = _course_id AND acad_year_id = NULLIF(_acad_year, '')
+                AND subject_id = NULLIF(_course_subject, '') AND is_active = 1) THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'The subject is already in this curriculum.';
+  END IF;
+  INSERT INTO course_subjects (course_id, subject_id, acad_year_id, year_level, semester,
+                               lec_units, lab_units, total_units, preq, added_by)
+  VALUES (_course_id, NULLIF(_course_subject, ''), NULLIF(_acad_year, ''), _year_level, _semester,
+          _lec_units, _lab_units, _total_units, NULLIF(_preq, ''), NULLIF(_added_by, ''));
+END$$
+
+CREATE PROCEDURE sp_course_get()
+BEGIN
+  SELECT id, course_code, course_description FROM courses WHERE is_active = 1 ORDER BY course_code;
+END$$
+
+CREATE PROCEDURE sp_course_add(IN _course_code VARCHAR(30), IN _course_description VARCHAR(200), IN _added_by VARCHAR(20))
+BEGIN
+  IF EXISTS (SELECT 1 FROM courses WHERE course_code = _course_code) THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'The program code already exists.';
+  END IF;
+  INSERT INTO courses (course_code, course_description, added_by)
+  VALUES (_course_code, _course_description, NULLIF(_added_by, ''));
+END$$
+
+-- courses keeps no editor, so _added_by is not stored.
+CREATE PROCEDURE sp_course_edit(IN _course_code VARCHAR(30), IN _course_description VARCHAR(200),
+  IN _added_by VARCHAR(20), IN _id INT)
+BEGIN
+  IF EXISTS (SELECT 1 FROM courses WHERE course_code = _course_code AND id <> _id) THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'The program code already exists.';
+  END IF;
+  UPDATE courses SET course_code = _course_code, course_description = _course_description WHERE id = _id;
+END$$
+
+-- The latest school year first (AcademeForm starts on the first row).
+CREATE PROCEDURE sp_academic_year_get()
+BEGIN
+  SELECT id, acad_year FROM academic_years WHERE is_active = 1 ORDER BY acad_year DESC;
+END$$
+
+CREATE PROCEDURE sp_academic_year_add(IN _acad_year VARCHAR(20), IN _added_by VARCHAR(20))
+BEGIN
+  IF EXISTS (SELECT 1 FROM academic_years WHERE acad_year = _acad_year) THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'The school year already exists.';
+  END IF;
+  INSERT INTO academic_years (acad_year, added_by) VALUES (_acad_year, NULLIF(_added_by, ''));
+END$$
+
+CREATE PROCEDURE sp_academic_year_edit(IN _acad_year VARCHAR(20), IN _id INT)
+BEGIN
+  IF EXISTS (SELECT 1 FROM academic_years WHERE acad_year = _acad_year AND id <> _id) THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'The school year already exists.';
+  END IF;
+  UPDATE academic_years SET acad_year = _acad_year WHERE id = _id;
+END$$
+DELIMITER ;
