@@ -43,7 +43,8 @@ namespace DevExpress.XtraSplashScreen
         {
             var f = WaitForm;
             WaitForm = null;
-            if (f != null && !f.IsDisposed) f.Close();
+            // Dispose, not Close: Mono ignores Close while another form is the active modal dialog.
+            if (f != null && !f.IsDisposed) f.Dispose();
         }
 
         public void SetWaitFormCaption(string caption) => WaitForm?.SetCaption(caption);
