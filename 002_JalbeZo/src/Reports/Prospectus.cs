@@ -1,7 +1,14 @@
 namespace JalbeZo.Reports
 {
-    public class Prospectus : DevExpress.XtraReports.UI.XtraReport
+    /// <summary>
+    /// The program's curriculum as AcademeForm shows it: lblCourse holds the program's name and
+    /// the detail band one curriculum row per line.
+    /// </summary>
+    public partial class Prospectus : DevExpress.XtraReports.UI.XtraReport
     {
-        public DevExpress.XtraReports.UI.XRLabel lblCourse = new DevExpress.XtraReports.UI.XRLabel();
+        public Prospectus()
+        {
+            InitializeComponent();
+        }
     }
 }
