@@ -71,8 +71,8 @@ namespace JalbeZo
         #region Form Events
         private void AcademeForm_Load(object sender, EventArgs e)
         {
-            // Admin and Staff are locked to their own program. Global can pick any program and
-            // also manage programs.
+            // Admin and Staff are locked to their own program. Global and Developer can pick any
+            // program and also manage programs.
             if (PublicVariables.User_Privilege == "Admin")
             {
                 this.lueProgram.ReadOnly = true;
@@ -83,7 +83,7 @@ namespace JalbeZo
             {
                 this.lueProgram.ReadOnly = true;
             }
-            else if (PublicVariables.User_Privilege == "Global")
+            else if (PublicVariables.User_Privilege == "Global" || PublicVariables.User_Privilege == "Developer")
             {
                 this.btnAddSubject.Visible = true;
                 this.btnAcademicYearMan.Visible = true;
