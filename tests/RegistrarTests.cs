@@ -92,13 +92,6 @@ namespace JalbeZo.Tests
             "FROM subjects_attended sa JOIN students st ON st.id = sa.student_id JOIN course_subjects c ON c.id = sa.course_subject_id " +
             "JOIN subjects s ON s.id = c.subject_id WHERE st.student_id = @p0", student));
 
-        /// <summary>
-        /// Programs come from Academe.GetProgram (sp_course_get), which another area writes; where it
-        /// is not there yet, one with its contract (id, course_code, course_description) is made.
-        /// </summary>
-        static void ProgramList() =>
-            Db.Scalar("CREATE PROCEDURE IF NOT EXISTS sp_course_get() SELECT id, course_code, course_description FROM courses");
-
         /// <summary>Picks the student in the lookup the request screen opened.</summary>
         static void Pick(StudentLookUpForm lookup, string student)
         {
@@ -167,7 +160,6 @@ namespace JalbeZo.Tests
         [Fact]
         public void A_schedule_title_gets_a_section_per_subject_an_instructor_and_a_two_day_schedule_and_leaves_when_deactivated()
         {
-            ProgramList();
             var course = NewProgram(Db.Unique("RP"));
             var first = NewSubject(course, 1, 3);
             NewSubject(course, 1, 3);
