@@ -542,3 +542,178 @@ INSERT INTO users (fullname, username, password, privilege_id,
                    is_registrar, is_academe, is_accounting, is_cashiering)
 SELECT 'System Developer', 'developer', SHA2('developer', 256), id, 1, 1, 1, 1
   FROM user_privileges WHERE privilege_name = 'Developer';
+
+-- ===== Accounting procedures =====
+-- AccountingDal, Payments (bill items) and CashieringPayments. _mode 0 is the plain add; 1 is the
+-- other action: sp_bills_add edits _bill_id, sp_special_accounting_settings_add removes,
+-- sp_accounting_settings_add replaces the settings of each program/year level/semester it names.
+-- A student's bill: the active items set for the student's program, year level and semester, and
+-- the student's special items. What a student owes: that bill less the payments of the student's
+-- current school year and semester.
+DELIMITER $$
+CREATE PROCEDURE sp_year_course_get()
+BEGIN
+  SELECT id, acad_year FROM academic_years WHERE is_active = 1 ORDER BY acad_year;
+  SELECT id, course_code, course_description FROM courses WHERE is_active = 1 ORDER BY course_code;
+END$$
+
+CREATE PROCEDURE sp_accounting_students_get()
+BEGIN
+  SELECT s.id, CONCAT(s.family_name, ', ', s.first_name, IFNULL(CONCAT(' ', NULLIF(s.middle_name, '')), '')) AS student_name,
+         c.course_code, ay.acad_year AS school_year, s.student_id, s.year_level, s.semester
+    FROM students s
+    LEFT JOIN courses c ON c.id = s.course_id
+    LEFT JOIN academic_years ay ON ay.id = s.academic_year_id
+   WHERE s.is_finalized = 1 AND s.is_active = 1
+   ORDER BY student_name;
+END$$
+
+-- The student's bill (empty filters: the student's own program, year level, semester), then the
+-- active items not on it, which can be added as special items.
+CREATE PROCEDURE sp_bill_students_accounting_get(IN _student_id VARCHAR(20), IN _course_code VARCHAR(30),
+  IN _year_level VARCHAR(10), IN _sem VARCHAR(10))
+BEGIN
+  DECLARE sid, c, y, sm INT;
+  SET sid = (SELECT id FROM students WHERE id = NULLIF(_student_id, ''));
+  SET c = IF(NULLIF(_course_code, '') IS NULL, (SELECT course_id FROM students WHERE id = sid),
+             (SELECT id FROM courses WHERE course_code = _course_code LIMIT 1));
+  SET y = IFNULL(NULLIF(_year_level, ''), (SELECT year_level FROM students WHERE id = sid));
+  SET sm = IFNULL(NULLIF(_sem, ''), (SELECT semester FROM students WHERE id = sid));
+  SELECT b.id, b.code, b.name, p.name AS parent_name, b.amount,
+         IF(MAX(x.special) = 1, 'Special', 'Program') AS charged_as
+    FROM bills b
+    JOIN (SELECT bill_id, 0 AS special FROM accounting_settings WHERE course_id = c AND year_level = y AND semester = sm
+          UNION ALL SELECT bill_id, 1 FROM special_accounting_settings WHERE student_id = sid) x ON x.bill_id = b.id
+    LEFT JOIN bills p ON p.id = b.parent_id
+   WHERE b.is_active = 1
+   GROUP BY b.id, b.code, b.name, p.name, b.amount, p.code, b.parent_id
+   ORDER BY COALESCE(p.code, b.code), b.parent_id IS NOT NULL, b.code;
+  SELECT b.id, CONCAT(b.code, ' - ', b.name) AS bill_name, b.amount
+    FROM bills b
+   WHERE b.is_active = 1
+     AND b.id NOT IN (SELECT bill_id FROM accounting_settings WHERE course_id = c AND year_level = y AND semester = sm)
+     AND b.id NOT IN (SELECT bill_id FROM special_accounting_settings WHERE student_id = sid)
+   ORDER BY b.code;
+END$$
+
+-- Every active bill item; is_set tells those set for the program, semester and year level.
+CREATE PROCEDURE sp_accounting_settings_get(IN _course_id VARCHAR(20), IN _sem VARCHAR(10), IN _year_level VARCHAR(10))
+BEGIN
+  SELECT b.id, b.code, b.name, p.name AS parent_name, b.amount, a.id IS NOT NULL AS is_set
+    FROM bills b
+    LEFT JOIN bills p ON p.id = b.parent_id
+    LEFT JOIN accounting_settings a ON a.bill_id = b.id AND a.course_id = NULLIF(_course_id, '')
+         AND a.semester = NULLIF(_sem, '') AND a.year_level = NULLIF(_year_level, '')
+   WHERE b.is_active = 1
+   ORDER BY COALESCE(p.code, b.code), b.parent_id IS NOT NULL, b.code;
+END$$
+
+-- text_value: course,year,sem,bill groups, one setting each.
+CREATE PROCEDURE sp_accounting_settings_add(IN text_value TEXT, IN _mode INT)
+BEGIN
+  DECLARE rest, g TEXT;
+  DECLARE pass INT DEFAULT IF(_mode = 1, 0, 1);
+  WHILE pass < 2 DO
+    SET rest = text_value;
+    WHILE IFNULL(rest, '') <> '' DO
+      SET g = SUBSTRING_INDEX(rest, ',', 4);
+      SET rest = SUBSTRING(rest, CHAR_LENGTH(g) + 2);
+      IF pass = 0 THEN
+        DELETE FROM accounting_settings WHERE course_id = TRIM(SUBSTRING_INDEX(g, ',', 1))
+           AND year_level = TRIM(SUBSTRING_INDEX(SUBSTRING_INDEX(g, ',', 2), ',', -1))
+           AND semester = TRIM(SUBSTRING_INDEX(SUBSTRING_INDEX(g, ',', 3), ',', -1));
+      ELSE
+        INSERT IGNORE INTO accounting_settings (course_id, year_level, semester, bill_id)
+        VALUES (TRIM(SUBSTRING_INDEX(g, ',', 1)), TRIM(SUBSTRING_INDEX(SUBSTRING_INDEX(g, ',', 2), ',', -1)),
+                TRIM(SUBSTRING_INDEX(SUBSTRING_INDEX(g, ',', 3), ',', -1)), TRIM(SUBSTRING_INDEX(SUBSTRING_INDEX(g, ',', 4), ',', -1)));
+      END IF;
+    END WHILE;
+    SET pass = pass + 1;
+  END WHILE;
+END$$
+
+-- _bills_id: one bill id or several joined by commas.
+CREATE PROCEDURE sp_special_accounting_settings_add(IN _student_id VARCHAR(20), IN _bills_id TEXT, IN _mode INT)
+BEGIN
+  DECLARE rest, b TEXT;
+  SET rest = _bills_id;
+  WHILE IFNULL(rest, '') <> '' DO
+    SET b = TRIM(SUBSTRING_INDEX(rest, ',', 1));
+    SET rest = SUBSTRING(rest, LOCATE(',', CONCAT(rest, ',')) + 1);
+    IF _mode = 1 THEN
+      DELETE FROM special_accounting_settings WHERE student_id = NULLIF(_student_id, '') AND bill_id = b;
+    ELSEIF b <> '' THEN
+      INSERT IGNORE INTO special_accounting_settings (student_id, bill_id) VALUES (NULLIF(_student_id, ''), b);
+    END IF;
+  END WHILE;
+END$$
+
+-- Every bill item, active or not, each sub-item after its parent item.
+CREATE PROCEDURE sp_bills_get()
+BEGIN
+  SELECT b.id, b.code, b.name, b.amount, b.parent_id, p.name AS parent_name, b.is_active
+    FROM bills b
+    LEFT JOIN bills p ON p.id = b.parent_id
+   ORDER BY COALESCE(p.code, b.code), b.parent_id IS NOT NULL, b.code;
+END$$
+
+CREATE PROCEDURE sp_bills_add(IN _mode INT, IN _code VARCHAR(30), IN _name VARCHAR(150), IN _amount DECIMAL(12,2),
+  IN _mother_payment_id INT, IN _added_by VARCHAR(20), IN _bill_id INT)
+BEGIN
+  IF _mode = 1 THEN
+    UPDATE bills SET code = _code, name = _name, amount = _amount, parent_id = NULLIF(_mother_payment_id, 0)
+     WHERE id = _bill_id;
+  ELSE
+    INSERT INTO bills (code, name, amount, parent_id, added_by)
+    VALUES (_code, _name, _amount, NULLIF(_mother_payment_id, 0), NULLIF(_added_by, ''));
+  END IF;
+END$$
+
+-- Deactivates the item and its sub-items.
+CREATE PROCEDURE sp_bills_deactivate(IN _payment_id INT)
+BEGIN
+  UPDATE bills SET is_active = 0 WHERE id = _payment_id OR parent_id = _payment_id;
+END$$
+
+-- The enrolled students of a program, semester and year level with their bill, payments and balance.
+CREATE PROCEDURE sp_cashiering_get(IN _course_id VARCHAR(20), IN _semester VARCHAR(10), IN _year_level VARCHAR(10))
+BEGIN
+  SELECT t.*, t.total_fees - t.total_paid AS balance
+    FROM (SELECT s.id, s.student_id,
+                 CONCAT(s.family_name, ', ', s.first_name, IFNULL(CONCAT(' ', NULLIF(s.middle_name, '')), '')) AS student_name,
+                 c.course_code, s.year_level, s.semester,
+                 (SELECT IFNULL(SUM(b.amount), 0) FROM bills b WHERE b.is_active = 1
+                     AND (b.id IN (SELECT bill_id FROM accounting_settings a WHERE a.course_id = s.course_id
+                                    AND a.year_level = s.year_level AND a.semester = s.semester)
+                          OR b.id IN (SELECT bill_id FROM special_accounting_settings x WHERE x.student_id = s.id))) AS total_fees,
+                 (SELECT IFNULL(SUM(p.payment_amount), 0) FROM payments p WHERE p.student_id = s.id
+                     AND p.academic_year_id <=> s.academic_year_id AND p.semester <=> s.semester) AS total_paid
+            FROM students s
+            LEFT JOIN courses c ON c.id = s.course_id
+           WHERE s.is_finalized = 1 AND s.is_active = 1
+             AND s.course_id = NULLIF(_course_id, '') AND s.semester = NULLIF(_semester, '')
+             AND s.year_level = NULLIF(_year_level, '')) t
+   ORDER BY t.student_name;
+END$$
+
+CREATE PROCEDURE sp_student_payment_get(IN _id VARCHAR(20))
+BEGIN
+  SELECT p.id, p.date_added AS payment_date, p.payment_amount, p.remaining_balance,
+         ay.acad_year AS school_year, p.semester, u.fullname AS received_by
+    FROM payments p
+    LEFT JOIN academic_years ay ON ay.id = p.academic_year_id
+    LEFT JOIN users u ON u.id = p.added_by
+   WHERE p.student_id = NULLIF(_id, '')
+   ORDER BY p.date_added, p.id;
+END$$
+
+-- Stamps the student's current school year and semester; the balance is the caller's.
+CREATE PROCEDURE sp_cashiering_payments_add(IN _student_id VARCHAR(20), IN _payment_amount VARCHAR(30),
+  IN _remaining_balance VARCHAR(30), IN _added_by VARCHAR(20))
+BEGIN
+  INSERT INTO payments (student_id, payment_amount, remaining_balance, academic_year_id, semester, added_by)
+  VALUES (NULLIF(_student_id, ''), _payment_amount, _remaining_balance,
+          (SELECT academic_year_id FROM students WHERE id = _student_id),
+          (SELECT semester FROM students WHERE id = _student_id), NULLIF(_added_by, ''));
+END$$
+DELIMITER ;
