@@ -149,6 +149,7 @@ namespace JalbeZo.Accounting
                 lueProgram.Properties.ValueMember = "course_code";
                 // This indexes the first row, so an empty course table throws here.
                 lueProgram.EditValue = CourseTable.Rows[0][1].ToString();
+                LoadFilteredData();
             }
             else
             {
@@ -169,6 +170,8 @@ namespace JalbeZo.Accounting
             {
                 Msgbox.Error(AccountingDal.GetStudentsListErrorMessage);
             }
+            else
+                LoadFilteredData();
         }
 
         private void lueSchoolYear_EditValueChanged(object sender, EventArgs e)
