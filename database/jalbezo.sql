@@ -543,6 +543,10 @@ INSERT INTO users (fullname, username, password, privilege_id,
 SELECT 'System Developer', 'developer', SHA2('developer', 256), id, 1, 1, 1, 1
   FROM user_privileges WHERE privilege_name = 'Developer';
 
+-- A first school year and program, so that every screen opens on a new database.
+INSERT INTO academic_years (acad_year) VALUES ('2026-2027');
+INSERT INTO courses (course_code, course_description) VALUES ('BSIT', 'Bachelor of Science in Information Technology');
+
 -- ===== Grading procedures =====
 -- An instructor's classes (sp_grading_get_parent) and their enrolled students (sp_grading_get: column
 -- 0 is subjects_attended.id, 6..9 the grades, as RequestGrading reads them). A batch holds the grades

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -53,11 +54,22 @@ namespace JalbeZo.Tests
         }
 
         /// <summary>
-        /// Clicks a ribbon button of the main window and returns the window it opens.
+        /// Clicks a ribbon button of the main window and returns the window it opens. A window of that
+        /// screen left open by an earlier test is closed first, since the main window would only
+        /// bring it forward.
         /// </summary>
         public static T Open<T>(Mainform main, string button) where T : Form
         {
+            Ui.Run(() => { foreach (var form in Application.OpenForms.OfType<T>().ToArray()) form.Close(); });
             return Ui.Opens<T>(() => Ui.Get<BarButtonItem>(main, button).PerformClick());
+        }
+
+        /// <summary>
+        /// Clicks a ribbon button whose window or message is modal, and returns at once.
+        /// </summary>
+        public static void Click(Mainform main, string button)
+        {
+            Ui.Start(() => Ui.Get<BarButtonItem>(main, button).PerformClick());
         }
     }
 }

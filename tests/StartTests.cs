@@ -1,5 +1,11 @@
+using System;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using JalbeZo.Accounting;
+using JalbeZo.Backend;
+using JalbeZo.Cashiering;
+using JalbeZo.Registrar;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
@@ -87,6 +93,43 @@ namespace JalbeZo.Tests
                 Assert.Equal(BarItemVisibility.Never, Ui.Get<BarButtonItem>(main, hidden).Visibility);
             Assert.Equal(BarItemVisibility.Always, Ui.Get<BarButtonItem>(main, "btnUsers").Visibility);
             Session.Logout(login, main);
+        }
+    
+        [Fact]
+        public void Every_ribbon_button_opens_its_window_without_an_error()
+        {
+            var main = Session.Developer();
+            var windows = new Form[]
+            {
+                Session.Open<FacultyManagementForm>(main, "btnFaculty"),
+                Session.Open<StudentManagementFormRedesigned>(main, "btnStudent"),
+                Session.Open<ScheduleManagementForm>(main, "btnScheduleManagement"),
+                Session.Open<AcademeForm>(main, "btnStrand"),
+                Session.Open<AccountingForm>(main, "btnAccounting"),
+                Session.Open<PaymentsForm>(main, "btnPayments"),
+            };
+            Assert.All(windows, w => Assert.Same(main, Ui.Run(() => w.MdiParent)));
+
+            // The request screen opens its student lookup as soon as it shows.
+            Ui.Run(() => { foreach (var form in Application.OpenForms.OfType<StudentRequestForm>().ToArray()) form.Close(); });
+            var lookup = Session.Open<StudentLookUpForm>(main, "btnStudentsRequestManagement");
+            Ui.Run(lookup.Close);
+            Ui.WaitUntil(() => Application.OpenForms.OfType<StudentRequestForm>().Any(f => f.MdiParent == main), "the request screen");
+
+            Action<Form> close = dialog => Ui.Run(dialog.Close);
+            close(Session.Open<AccountingManagementForm>(main, "btnAccountingManagement"));
+            close(Session.Open<AccountingSettingsForm>(main, "btnAccountingSettings"));
+            close(Session.Open<Subjects>(main, "btnAddSubjects"));
+            close(Session.Open<AcademicYearManagement>(main, "btnAcadYear"));
+            close(Session.Open<ProgramManagement>(main, "btnProgram"));
+            close(Session.Open<UserManagementForm>(main, "btnUsers"));
+
+            Session.Click(main, "btnGrading");
+            Assert.Equal("To be implemented.", Ui.Answer());
+
+            // A message box or an unhandled-exception window would be Windows Forms' own form.
+            Thread.Sleep(2000);
+            Assert.Empty(Ui.Run(() => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Assembly == typeof(Form).Assembly).Select(f => f.Text).ToArray()));
         }
     }
 }
