@@ -35,7 +35,9 @@ namespace JalbeZo.Tests
 
         static T Get<T>(Form form, string name) => Ui.Get<T>(form, name);
 
-        static void Click(Form form, string button) => Ui.Run(() => Get<SimpleButton>(form, button).PerformClick());
+        /// <summary>Clicks once the button is enabled again (a dialog just closed may still hold the window disabled).</summary>
+        static void Click(Form form, string button) =>
+            Ui.WaitUntil(() => { var b = Get<SimpleButton>(form, button); if (!b.Enabled) return false; b.PerformClick(); return true; }, button);
 
         static string ClickAndAnswer(Form form, string button, DialogResult answer = DialogResult.OK)
         {
@@ -244,7 +246,8 @@ namespace JalbeZo.Tests
             var student = NewStudent(course);
 
             var main = Session.Developer();
-            var lookup = Ui.Opens<StudentLookUpForm>(() => Ui.Get<BarButtonItem>(main, "btnStudentsRequestManagement").PerformClick());
+            Ui.Run(() => { foreach (var f in Application.OpenForms.OfType<StudentRequestForm>().ToArray()) f.Close(); });
+            var lookup = Session.Open<StudentLookUpForm>(main, "btnStudentsRequestManagement");
             var form = Ui.Run(() => Application.OpenForms.OfType<StudentRequestForm>().Last());
             var view = Get<GridView>(form, "gvSubjects");
             Pick(lookup, student);
@@ -278,7 +281,8 @@ namespace JalbeZo.Tests
             var student = NewStudent(course);
 
             var main = Session.Developer();
-            var lookup = Ui.Opens<StudentLookUpForm>(() => Ui.Get<BarButtonItem>(main, "btnStudentsRequestManagement").PerformClick());
+            Ui.Run(() => { foreach (var f in Application.OpenForms.OfType<StudentRequestForm>().ToArray()) f.Close(); });
+            var lookup = Session.Open<StudentLookUpForm>(main, "btnStudentsRequestManagement");
             var form = Ui.Run(() => Application.OpenForms.OfType<StudentRequestForm>().Last());
             var view = Get<GridView>(form, "gvSubjects");
             Pick(lookup, student);

@@ -115,6 +115,7 @@ namespace JalbeZo.Tests
             var lookup = Session.Open<StudentLookUpForm>(main, "btnStudentsRequestManagement");
             Ui.Run(lookup.Close);
             Ui.WaitUntil(() => Application.OpenForms.OfType<StudentRequestForm>().Any(f => f.MdiParent == main), "the request screen");
+            Ui.Run(() => { foreach (var form in Application.OpenForms.OfType<StudentRequestForm>().ToArray()) form.Close(); });
 
             Action<Form> close = dialog => Ui.Run(dialog.Close);
             close(Session.Open<AccountingManagementForm>(main, "btnAccountingManagement"));
