@@ -45,8 +45,6 @@ namespace JalbeZo.Tests
         private static void Put(string program, string year, string subject, string level, string sem)
             => Academe.AddCourseSubject(SubjectId(subject), program, year, level, sem, "3", "0", "3", "");
 
-        private static int Row(GridView gv, string field, string value)
-            => Ui.Run(() => Enumerable.Range(0, gv.RowCount).Where(h => Convert.ToString(gv.GetRowCellValue(h, field)) == value).DefaultIfEmpty(-1).First());
 
         // Started, not run: a click may open a message box at once.
         private static void Click(object form, string button) => Ui.Start(() => Ui.Get<SimpleButton>(form, button).PerformClick());
@@ -100,20 +98,20 @@ namespace JalbeZo.Tests
             var code = Db.Unique("S");
             var form = Session.Open<Subjects>(Session.Developer(), "btnAddSubjects");
             var gv = Ui.Get<GridView>(form, "gvSubjects");
-            Ui.WaitUntil(() => Row(gv, "code", other) >= 0, "the subjects");
+            Ui.WaitUntil(() => Ui.Row(gv, "code", other) >= 0, "the subjects");
 
             Type(form, "txtCode", code, "txtDescription", "Algebra", "txtLec", "2", "txtLab", "1", "txtTotal", "3", "txtPreq", other);
             Click(form, "btnAdd");
             Assert.Equal("Added", Ui.Answer());
-            Ui.WaitUntil(() => Row(gv, "code", code) >= 0, "the new subject");
+            Ui.WaitUntil(() => Ui.Row(gv, "code", code) >= 0, "the new subject");
             Assert.Equal("Algebra|2.0|1.0|3.0|" + other, Db.Scalar("SELECT CONCAT_WS('|', description, lec_units, lab_units, total_units, preq) FROM subjects WHERE code = @p0", code));
 
-            Ui.Run(() => gv.FocusedRowHandle = Row(gv, "code", code));
+            Ui.Run(() => gv.FocusedRowHandle = Ui.Row(gv, "code", code));
             Assert.Equal("Algebra", Ui.Run(() => Ui.Get<TextEdit>(form, "txtDescription").Text));
             Type(form, "txtCode", code + "X", "txtDescription", "Algebra II", "txtLec", "3", "txtLab", "2", "txtTotal", "5", "txtPreq", "");
             Click(form, "btnEdit");
             Assert.Equal("Updated", Ui.Answer());
-            Ui.WaitUntil(() => Row(gv, "code", code + "X") >= 0, "the edited subject");
+            Ui.WaitUntil(() => Ui.Row(gv, "code", code + "X") >= 0, "the edited subject");
 
             Assert.Equal("Algebra II|3.0|2.0|5.0|-", Db.Scalar("SELECT CONCAT_WS('|', description, lec_units, lab_units, total_units, IFNULL(preq, '-')) FROM subjects WHERE code = @p0", code + "X"));
             Assert.Equal(0L, Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM subjects WHERE code = @p0", code)));
@@ -133,15 +131,15 @@ namespace JalbeZo.Tests
             Type(form, "txtYear", year);
             Click(form, "btnAdd");
             Assert.Equal("Added", Ui.Answer());
-            Ui.WaitUntil(() => Row(gv, "acad_year", year) >= 0, "the new year");
+            Ui.WaitUntil(() => Ui.Row(gv, "acad_year", year) >= 0, "the new year");
 
-            Ui.Run(() => gv.FocusedRowHandle = Row(gv, "acad_year", year));
+            Ui.Run(() => gv.FocusedRowHandle = Ui.Row(gv, "acad_year", year));
             Type(form, "txtYear", year + "R");
             Click(form, "btnEdit");
             Assert.Equal("Updated", Ui.Answer());
-            Ui.WaitUntil(() => Row(gv, "acad_year", year + "R") >= 0, "the renamed year");
+            Ui.WaitUntil(() => Ui.Row(gv, "acad_year", year + "R") >= 0, "the renamed year");
 
-            Assert.Equal(-1, Row(gv, "acad_year", year));
+            Assert.Equal(-1, Ui.Row(gv, "acad_year", year));
             Assert.StartsWith("SY", Id("SELECT acad_year FROM academic_years WHERE id = @p0", other));
             Ui.Run(form.Close);
         }
@@ -153,21 +151,21 @@ namespace JalbeZo.Tests
             var code = Db.Unique("P");
             var form = Session.Open<ProgramManagement>(Session.Developer(), "btnProgram");
             var gv = Ui.Get<GridView>(form, "gvProgram");
-            Ui.WaitUntil(() => Row(gv, "course_code", other) >= 0, "the programs");
+            Ui.WaitUntil(() => Ui.Row(gv, "course_code", other) >= 0, "the programs");
 
             Type(form, "txtCode", code, "txtDescription", "Nursing");
             Click(form, "btnAdd");
             Assert.Equal("Added", Ui.Answer());
-            Ui.WaitUntil(() => Row(gv, "course_code", code) >= 0, "the new program");
+            Ui.WaitUntil(() => Ui.Row(gv, "course_code", code) >= 0, "the new program");
 
-            Ui.Run(() => gv.FocusedRowHandle = Row(gv, "course_code", code));
+            Ui.Run(() => gv.FocusedRowHandle = Ui.Row(gv, "course_code", code));
             Type(form, "txtCode", code + "N", "txtDescription", "BS Nursing");
             Click(form, "btnEdit");
             Assert.Equal("Updated", Ui.Answer());
-            Ui.WaitUntil(() => Row(gv, "course_code", code + "N") >= 0, "the edited program");
+            Ui.WaitUntil(() => Ui.Row(gv, "course_code", code + "N") >= 0, "the edited program");
 
             Assert.Equal("BS Nursing", Db.Scalar("SELECT course_description FROM courses WHERE course_code = @p0", code + "N"));
-            Assert.Equal(-1, Row(gv, "course_code", code));
+            Assert.Equal(-1, Ui.Row(gv, "course_code", code));
             Assert.Equal("Program " + other, Db.Scalar("SELECT course_description FROM courses WHERE course_code = @p0", other));
             Ui.Run(form.Close);
         }

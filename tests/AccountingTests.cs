@@ -20,15 +20,14 @@ namespace JalbeZo.Tests
         private static int Course(out string code)
         {
             code = Db.Unique("C");
-            return Convert.ToInt32(Db.Scalar("INSERT INTO courses (course_code, course_description) VALUES (@p0, @p1); SELECT LAST_INSERT_ID()",
-                code, "Program " + code));
+            return Db.Insert("INSERT INTO courses (course_code, course_description) VALUES (@p0, @p1)", code, "Program " + code);
         }
 
         /// <summary>An enrolled student of the program in that year level and semester.</summary>
         private static int Student(int course, int year = 1, int sem = 1)
         {
-            return Convert.ToInt32(Db.Scalar("INSERT INTO students (student_id, family_name, first_name, course_id, year_level, semester, " +
-                "is_finalized, is_active) VALUES (@p0, @p0, 'Test', @p1, @p2, @p3, 1, 1); SELECT LAST_INSERT_ID()", Db.Unique("S"), course, year, sem));
+            return Db.Insert("INSERT INTO students (student_id, family_name, first_name, course_id, year_level, semester, " +
+                "is_finalized, is_active) VALUES (@p0, @p0, 'Test', @p1, @p2, @p3, 1, 1)", Db.Unique("S"), course, year, sem);
         }
 
         private static int Bill(decimal amount, int parent = 0)
@@ -61,8 +60,6 @@ namespace JalbeZo.Tests
 
         private static string Ids(params int[] ids) => string.Join(",", ids.OrderBy(i => i));
 
-        private static int Handle(GridView view, string field, object value)
-            => Ui.Run(() => Enumerable.Range(0, view.RowCount).First(h => Convert.ToString(view.GetRowCellValue(h, field)) == value.ToString()));
 
         private static object Cell(GridView view, int handle, string field) => Ui.Run(() => view.GetRowCellValue(handle, field));
 
@@ -112,8 +109,8 @@ namespace JalbeZo.Tests
                 Assert.Equal("Bill item added.", Click(form, "btnAdd", gv));
                 Assert.Equal(parentId, Convert.ToInt32(Db.Scalar("SELECT parent_id FROM bills WHERE code = @p0", sub)));
 
-                Ui.Run(() => gv.FocusedRowHandle = Handle(gv, "code", sub));
-                Assert.Equal("Miscellaneous", Cell(gv, Handle(gv, "code", sub), "parent_name"));
+                Ui.Run(() => gv.FocusedRowHandle = Ui.Row(gv, "code", sub));
+                Assert.Equal("Miscellaneous", Cell(gv, Ui.Row(gv, "code", sub), "parent_name"));
                 type(sub, "Library Fee", "175", parentId);
                 Assert.Equal("Bill item saved.", Click(form, "btnEdit", gv));
                 Assert.Equal("Library Fee|175.00|" + parentId, Db.Scalar("SELECT CONCAT_WS('|', name, amount, parent_id) FROM bills WHERE code = @p0", sub));
@@ -121,7 +118,7 @@ namespace JalbeZo.Tests
                 type(sub, "Library Fee", "1O0", parentId);
                 Assert.Equal("Enter the code, the name and a numeric amount.", Message(form, "btnAdd"));
 
-                Ui.Run(() => gv.FocusedRowHandle = Handle(gv, "code", parent));
+                Ui.Run(() => gv.FocusedRowHandle = Ui.Row(gv, "code", parent));
                 Assert.Equal("Deactivated", Click(form, "btnDeactivate", gv));
                 Assert.Equal(0m, Convert.ToDecimal(Db.Scalar("SELECT SUM(is_active) FROM bills WHERE code IN (@p0, @p1)", parent, sub)));
                 Assert.Equal(2L, Db.Scalar("SELECT COUNT(*) FROM bills WHERE code IN (@p0, @p1)", parent, sub));
@@ -150,17 +147,17 @@ namespace JalbeZo.Tests
 
                 Assert.Equal("Tick the bill items that apply.", Message(form, "btnSave"));
 
-                Ui.Run(() => { gv.SelectRow(Handle(gv, "id", a)); gv.SelectRow(Handle(gv, "id", b)); });
+                Ui.Run(() => { gv.SelectRow(Ui.Row(gv, "id", a)); gv.SelectRow(Ui.Row(gv, "id", b)); });
                 Assert.Equal("Settings saved.", Click(form, "btnSave", gv));
                 Assert.Equal(Ids(a, b), Settings(course, 1, 2));
                 foreach (var year in new[] { 1, 0 })
                 {
                     Ui.Run(() => Ui.Get<ComboBoxEdit>(form, "cmbYearLevel").SelectedIndex = year);
                     Ui.WaitUntil(() => Idle(form));
-                    Assert.Equal(year == 1 ? "" : Ids(Handle(gv, "id", a), Handle(gv, "id", b)), Ids(Ui.Run(() => gv.GetSelectedRows())));
+                    Assert.Equal(year == 1 ? "" : Ids(Ui.Row(gv, "id", a), Ui.Row(gv, "id", b)), Ids(Ui.Run(() => gv.GetSelectedRows())));
                 }
 
-                Ui.Run(() => { gv.UnselectRow(Handle(gv, "id", a)); gv.SelectRow(Handle(gv, "id", c)); });
+                Ui.Run(() => { gv.UnselectRow(Ui.Row(gv, "id", a)); gv.SelectRow(Ui.Row(gv, "id", c)); });
                 Assert.Equal("Settings saved.", Click(form, "btnSave", gv));
                 Assert.Equal(Ids(b, c), Settings(course, 1, 2));
             }
@@ -207,7 +204,7 @@ namespace JalbeZo.Tests
                 Ui.WaitUntil(() => gv.RowCount == 2, "the program's first years");
                 Assert.Equal(Ids(first, other), Ids(Ui.Run(() => Enumerable.Range(0, 2).Select(h => Convert.ToInt32(gv.GetRowCellValue(h, "id"))).ToArray())));
 
-                Ui.Run(() => gv.FocusedRowHandle = Handle(gv, "id", first));
+                Ui.Run(() => gv.FocusedRowHandle = Ui.Row(gv, "id", first));
                 var dlg = Ui.Opens<StudentAccountingSetting>(() => Ui.Get<SimpleButton>(form, "btnStudentAccountingSetting").PerformClick());
                 var bill = Ui.Get<GridView>(dlg, "gvBill");
                 Ui.WaitUntil(() => bill.RowCount == 2 && Idle(dlg), "the student's bill");
@@ -215,15 +212,15 @@ namespace JalbeZo.Tests
                 Ui.Run(() => Ui.Get<LookUpEdit>(dlg, "lueBill").EditValue = special);
                 Assert.Equal("Special item added.", Click(dlg, "btnAddSpecial", bill));
                 Assert.Equal(3, Ui.Run(() => bill.RowCount));
-                Assert.Equal("Special", Cell(bill, Handle(bill, "id", special), "charged_as"));
+                Assert.Equal("Special", Cell(bill, Ui.Row(bill, "id", special), "charged_as"));
                 Assert.Equal("Total: " + 390m.ToString("N2"), Ui.Run(() => Ui.Get<LabelControl>(dlg, "lblTotal").Text));
 
                 var others = AccountingDal.GetStudentsAccounting(other.ToString(), "", "", "").Tables[0].Rows.Cast<DataRow>();
                 Assert.Equal(Ids(misc, lab), Ids(others.Select(r => Convert.ToInt32(r["id"])).ToArray()));
 
-                Ui.Run(() => bill.FocusedRowHandle = Handle(bill, "id", misc));
+                Ui.Run(() => bill.FocusedRowHandle = Ui.Row(bill, "id", misc));
                 Assert.Equal("Only a special item can be removed here.", Message(dlg, "btnRemoveSpecial"));
-                Ui.Run(() => bill.FocusedRowHandle = Handle(bill, "id", special));
+                Ui.Run(() => bill.FocusedRowHandle = Ui.Row(bill, "id", special));
                 Assert.Equal("Special item removed.", Click(dlg, "btnRemoveSpecial", bill));
                 Assert.Equal(2, Ui.Run(() => bill.RowCount));
             }

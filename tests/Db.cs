@@ -31,6 +31,12 @@ namespace JalbeZo.Tests
         }
 
         /// <summary>
+        /// Runs an INSERT and returns the new row's id.
+        /// </summary>
+        public static int Insert(string sql, params object[] values) =>
+            Convert.ToInt32(Scalar(sql + "; SELECT LAST_INSERT_ID()", values));
+
+        /// <summary>
         /// A value no other test uses, for names and codes.
         /// </summary>
         public static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);

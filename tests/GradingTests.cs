@@ -15,24 +15,21 @@ namespace JalbeZo.Tests
     {
         private class Class { public int Faculty, Schedule, CourseSubject, Year; public int[] Students = new int[2], Attended = new int[2]; }
 
-        private static int Insert(string sql, params object[] values) =>
-            Convert.ToInt32(Db.Scalar(sql + "; SELECT LAST_INSERT_ID()", values));
-
         private static Class NewClass()
         {
             var u = Db.Unique("G");
             var c = new Class();
-            var course = Insert("INSERT INTO courses (course_code) VALUES (@p0)", u);
-            c.Year = Insert("INSERT INTO academic_years (acad_year) VALUES (@p0)", u);
-            var subject = Insert("INSERT INTO subjects (code, description) VALUES (@p0, 'Grading test')", u);
-            c.CourseSubject = Insert("INSERT INTO course_subjects (course_id, subject_id, acad_year_id, year_level, semester) VALUES (@p0, @p1, @p2, 1, 1)", course, subject, c.Year);
-            var parent = Insert("INSERT INTO schedule_parents (course_id, semester, year_level) VALUES (@p0, 1, 1)", course);
-            c.Faculty = Insert("INSERT INTO faculty (faculty_id, last_name, first_name) VALUES (@p0, 'Cruz', 'Ana')", u);
-            c.Schedule = Insert("INSERT INTO class_schedules (schedule_parent_id, section, course_subject_id, instructor_id) VALUES (@p0, 1, @p1, @p2)", parent, c.CourseSubject, c.Faculty);
+            var course = Db.Insert("INSERT INTO courses (course_code) VALUES (@p0)", u);
+            c.Year = Db.Insert("INSERT INTO academic_years (acad_year) VALUES (@p0)", u);
+            var subject = Db.Insert("INSERT INTO subjects (code, description) VALUES (@p0, 'Grading test')", u);
+            c.CourseSubject = Db.Insert("INSERT INTO course_subjects (course_id, subject_id, acad_year_id, year_level, semester) VALUES (@p0, @p1, @p2, 1, 1)", course, subject, c.Year);
+            var parent = Db.Insert("INSERT INTO schedule_parents (course_id, semester, year_level) VALUES (@p0, 1, 1)", course);
+            c.Faculty = Db.Insert("INSERT INTO faculty (faculty_id, last_name, first_name) VALUES (@p0, 'Cruz', 'Ana')", u);
+            c.Schedule = Db.Insert("INSERT INTO class_schedules (schedule_parent_id, section, course_subject_id, instructor_id) VALUES (@p0, 1, @p1, @p2)", parent, c.CourseSubject, c.Faculty);
             for (int i = 0; i < 2; i++)
             {
-                c.Students[i] = Insert("INSERT INTO students (student_id, family_name, first_name, course_id, academic_year_id, year_level, semester) VALUES (@p0, @p1, 'Test', @p2, @p3, 1, 1)", u + i, u + i, course, c.Year);
-                c.Attended[i] = Insert("INSERT INTO subjects_attended (student_id, class_schedule_id, course_subject_id, academic_year_id, year_level, semester, status) VALUES (@p0, @p1, @p2, @p3, 1, 1, 'Enrolled')", c.Students[i], c.Schedule, c.CourseSubject, c.Year);
+                c.Students[i] = Db.Insert("INSERT INTO students (student_id, family_name, first_name, course_id, academic_year_id, year_level, semester) VALUES (@p0, @p1, 'Test', @p2, @p3, 1, 1)", u + i, u + i, course, c.Year);
+                c.Attended[i] = Db.Insert("INSERT INTO subjects_attended (student_id, class_schedule_id, course_subject_id, academic_year_id, year_level, semester, status) VALUES (@p0, @p1, @p2, @p3, 1, 1, 'Enrolled')", c.Students[i], c.Schedule, c.CourseSubject, c.Year);
             }
             Db.UseTestDatabase();
             PublicVariables.Users_id = "1";

@@ -24,12 +24,6 @@ namespace JalbeZo.Tests
         static void Idle(Form form, Func<bool> also, string what) =>
             Ui.WaitUntil(() => !Ui.Get<SplashScreenManager>(form, "splashScreenManager1").IsSplashFormVisible && also(), what);
 
-        static int Row(GridView view, string field, object value)
-        {
-            for (int h = 0; h < view.RowCount; h++)
-                if (Convert.ToString(view.GetRowCellValue(h, field)) == Convert.ToString(value)) return h;
-            return -1;
-        }
 
         static string[] Column(DataTable table, string column) => table.Rows.Cast<DataRow>().Select(r => Convert.ToString(r[column])).ToArray();
 
@@ -98,14 +92,14 @@ namespace JalbeZo.Tests
         static void Pick(StudentLookUpForm lookup, string student)
         {
             var view = Get<GridView>(lookup, "gvStudents");
-            Idle(lookup, () => Row(view, "student_id", student) >= 0, "the student in the lookup");
-            Ui.Run(() => { view.FocusedRowHandle = Row(view, "student_id", student); Get<SimpleButton>(lookup, "btnSelect").PerformClick(); });
+            Idle(lookup, () => Ui.Row(view, "student_id", student) >= 0, "the student in the lookup");
+            Ui.Run(() => { view.FocusedRowHandle = Ui.Row(view, "student_id", student); Get<SimpleButton>(lookup, "btnSelect").PerformClick(); });
         }
 
         static void Tick(GridView view, params string[] ids) => Ui.Run(() =>
         {
             foreach (var h in view.GetSelectedRows()) view.UnselectRow(h);
-            foreach (var id in ids) view.SelectRow(Row(view, "id", id));
+            foreach (var id in ids) view.SelectRow(Ui.Row(view, "id", id));
         });
         #endregion
 
@@ -130,15 +124,15 @@ namespace JalbeZo.Tests
             });
             Assert.Equal("Faculty added.", ClickAndAnswer(add, "btnSave"));
             Click(form, "btnRefresh");
-            Idle(form, () => Row(view, "last_name", last) >= 0, "the new faculty");
-            Assert.Equal("12 Rizal St., Lahug, Cebu City, Cebu", Ui.Run(() => view.GetRowCellValue(Row(view, "last_name", last), "address")));
+            Idle(form, () => Ui.Row(view, "last_name", last) >= 0, "the new faculty");
+            Assert.Equal("12 Rizal St., Lahug, Cebu City, Cebu", Ui.Run(() => view.GetRowCellValue(Ui.Row(view, "last_name", last), "address")));
 
             // Right-click, Edit Faculty: the dialog opens filled from the row, barangay included.
             var grid = Get<GridControl>(form, "dtFaculty");
             var menu = Get<PopupMenu>(form, "popupMenuGrid");
             Action rightClick = () => typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) });
-            Ui.Run(() => view.FocusedRowHandle = Row(view, "last_name", last));
+            Ui.Run(() => view.FocusedRowHandle = Ui.Row(view, "last_name", last));
             var edit = Ui.Opens<AddFacultyForm>(() => { rightClick(); menu.Menu.Items["tsEditFaculty"].PerformClick(); });
             var editBarangay = Get<LookUpEdit>(edit, "lueBarangay");
             Idle(edit, () => editBarangay.Text != "", "the barangay of the row");
@@ -147,14 +141,14 @@ namespace JalbeZo.Tests
                 edit.txtStreet.Text, edit.dtpBirthDate.DateTime.ToString("yyyy-MM-dd"), editBarangay.Text }));
             Ui.Run(() => edit.txtFirstName.Text = "Bea");
             Assert.Equal("Faculty updated.", ClickAndAnswer(edit, "btnSave"));
-            Idle(form, () => Convert.ToString(view.GetRowCellValue(Row(view, "last_name", last), "first_name")) == "Bea", "the edited row");
+            Idle(form, () => Convert.ToString(view.GetRowCellValue(Ui.Row(view, "last_name", last), "first_name")) == "Bea", "the edited row");
             Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM faculty WHERE last_name = @p0", last));
 
             // Right-click, Deactivate: the faculty leaves this list and the instructor list (the same call).
-            Ui.Run(() => view.FocusedRowHandle = Row(view, "last_name", last));
+            Ui.Run(() => view.FocusedRowHandle = Ui.Row(view, "last_name", last));
             Ui.Start(() => { rightClick(); menu.Menu.Items["tsDeactivate"].PerformClick(); });
             Assert.Equal("Deactivated", Ui.Answer());
-            Idle(form, () => Row(view, "last_name", last) < 0, "the deactivated faculty to leave");
+            Idle(form, () => Ui.Row(view, "last_name", last) < 0, "the deactivated faculty to leave");
             Assert.DoesNotContain(last, Column(new Faculty().GetFaculty(), "last_name"));
             Ui.Run(() => { menu.Menu.Close(); form.Close(); });
         }
@@ -197,15 +191,15 @@ namespace JalbeZo.Tests
 
             Ui.Run(() =>
             {
-                classes.FocusedRowHandle = Row(classes, "code", first);
+                classes.FocusedRowHandle = Ui.Row(classes, "code", first);
                 Get<LookUpEdit>(form, "lueInstructor").EditValue = teacherId;
                 Get<MemoEdit>(form, "memoSchedule").Text = "TBA";
             });
             Assert.StartsWith("Write each schedule", ClickAndAnswer(form, "btnSaveSchedule"));
             Ui.Run(() => Get<MemoEdit>(form, "memoSchedule").Text = "MW 7:30 - 9:00," + Environment.NewLine + "F 1:00 - 2:00");
             Click(form, "btnSaveSchedule");
-            Idle(form, () => Convert.ToString(classes.GetRowCellValue(Row(classes, "code", first), "schedule")) == "MW 7:30 - 9:00,\nF 1:00 - 2:00", "the schedule");
-            Assert.Equal(teacher + ", Lea", Ui.Run(() => classes.GetRowCellValue(Row(classes, "code", first), "instructor")));
+            Idle(form, () => Convert.ToString(classes.GetRowCellValue(Ui.Row(classes, "code", first), "schedule")) == "MW 7:30 - 9:00,\nF 1:00 - 2:00", "the schedule");
+            Assert.Equal(teacher + ", Lea", Ui.Run(() => classes.GetRowCellValue(Ui.Row(classes, "code", first), "instructor")));
 
             Assert.Equal("Deactivated", ClickAndAnswer(form, "btnDeactivateTitle"));
             Idle(form, () => titles.RowCount == 0 && classes.RowCount == 0, "the title to leave");
@@ -251,13 +245,13 @@ namespace JalbeZo.Tests
             var form = Ui.Run(() => Application.OpenForms.OfType<StudentRequestForm>().Last());
             var view = Get<GridView>(form, "gvSubjects");
             Pick(lookup, student);
-            Ui.WaitUntil(() => Row(view, "code", first) == 0 && view.RowCount == 1, "the first semester's class");
+            Ui.WaitUntil(() => Ui.Row(view, "code", first) == 0 && view.RowCount == 1, "the first semester's class");
             Assert.Equal(new[] { student, code, "1", "Ana", "Female" }, Ui.Run(() =>
                 new[] { "txtStudentId", "txtProgram", "txtYearLevel", "txtFirstName", "txtSex" }.Select(t => Get<TextEdit>(form, t).Text).ToArray()));
 
             // Choosing Summer opens the lookup again, then lists that semester's classes.
             Pick(Ui.Opens<StudentLookUpForm>(() => Get<ComboBoxEdit>(form, "cmbSemester").Text = "Summer"), student);
-            Ui.WaitUntil(() => view.RowCount == 2 && Row(view, "code", summerA) >= 0, "the summer classes");
+            Ui.WaitUntil(() => view.RowCount == 2 && Ui.Row(view, "code", summerA) >= 0, "the summer classes");
             string a = Class(summer, summerA), b = Class(summer, summerB);
             Tick(view, a, b);
             Assert.StartsWith("Subjects Requested!", ClickAndAnswer(form, "btnRequest", DialogResult.No));

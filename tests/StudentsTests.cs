@@ -18,16 +18,13 @@ namespace JalbeZo.Tests
     /// </summary>
     public class StudentsTests
     {
-        private static int Insert(string sql, params object[] values) =>
-            Convert.ToInt32(Db.Scalar(sql + "; SELECT LAST_INSERT_ID()", values));
-
         private static int NewCourse(out string code)
         {
             code = Db.Unique("C");
-            return Insert("INSERT INTO courses (course_code, course_description) VALUES (@p0, 'Test program')", code);
+            return Db.Insert("INSERT INTO courses (course_code, course_description) VALUES (@p0, 'Test program')", code);
         }
 
-        private static int NewYear() => Insert("INSERT INTO academic_years (acad_year) VALUES (@p0)", Db.Unique("20"));
+        private static int NewYear() => Db.Insert("INSERT INTO academic_years (acad_year) VALUES (@p0)", Db.Unique("20"));
 
         private static int Enroll(int course, int year, int level, string family, int free = 0, string finalized = "1")
         {
@@ -47,15 +44,15 @@ namespace JalbeZo.Tests
         {
             var t = new Term { Year = NewYear(), Subject1 = Db.Unique("S") };
             t.Course = NewCourse(out t.Code);
-            int s1 = Insert("INSERT INTO subjects (code, description) VALUES (@p0, 'First subject')", t.Subject1);
-            int s2 = Insert("INSERT INTO subjects (code, description) VALUES (@p0, 'Last subject')", Db.Unique("S"));
+            int s1 = Db.Insert("INSERT INTO subjects (code, description) VALUES (@p0, 'First subject')", t.Subject1);
+            int s2 = Db.Insert("INSERT INTO subjects (code, description) VALUES (@p0, 'Last subject')", Db.Unique("S"));
             const string cs = "INSERT INTO course_subjects (course_id, subject_id, acad_year_id, year_level, semester, lec_units, total_units) VALUES (@p0, @p1, @p2, @p3, 1, 3, 3)";
-            t.Cs1 = Insert(cs, t.Course, s1, t.Year, 1);
-            t.Cs2 = Insert(cs, t.Course, s2, t.Year, 4);
-            t.Parent = Insert("INSERT INTO schedule_parents (course_id, semester, year_level, schedule_type, title) VALUES (@p0, 1, 1, 'Regular', 'Block A')", t.Course);
+            t.Cs1 = Db.Insert(cs, t.Course, s1, t.Year, 1);
+            t.Cs2 = Db.Insert(cs, t.Course, s2, t.Year, 4);
+            t.Parent = Db.Insert("INSERT INTO schedule_parents (course_id, semester, year_level, schedule_type, title) VALUES (@p0, 1, 1, 'Regular', 'Block A')", t.Course);
             const string cls = "INSERT INTO class_schedules (schedule_parent_id, section, course_subject_id, schedule) VALUES (@p0, @p1, @p2, 'MW 7:30 - 9:00')";
-            t.Class1 = Insert(cls, t.Parent, 1, t.Cs1);
-            Insert(cls, t.Parent, 2, t.Cs1);
+            t.Class1 = Db.Insert(cls, t.Parent, 1, t.Cs1);
+            Db.Insert(cls, t.Parent, 2, t.Cs1);
             return t;
         }
 
@@ -298,7 +295,7 @@ namespace JalbeZo.Tests
             string number = Number(id);
             Assert.Null(Bulk(t, 1, "4", number));
             Db.Scalar("UPDATE subjects_attended SET final_grade = '1.25', remarks = 'Passed' WHERE student_id = @p0", id);
-            int bill = Insert("INSERT INTO bills (code, name, amount) VALUES ('TF', 'Tuition', 1500)");
+            int bill = Db.Insert("INSERT INTO bills (code, name, amount) VALUES ('TF', 'Tuition', 1500)");
             Db.Scalar("INSERT INTO accounting_settings (course_id, year_level, semester, bill_id) VALUES (@p0, 4, 1, @p1)", t.Course, bill);
 
             var classes = Students.GetClassLists();

@@ -90,6 +90,12 @@ namespace JalbeZo.Tests
         }
 
         /// <summary>
+        /// The handle of the grid's first row whose field shows the value; -1 when none does.
+        /// </summary>
+        public static int Row(DevExpress.XtraGrid.Views.Grid.GridView view, string field, object value) =>
+            Run(() => Enumerable.Range(0, view.RowCount).Where(h => Convert.ToString(view.GetRowCellValue(h, field)) == Convert.ToString(value)).DefaultIfEmpty(-1).First());
+
+        /// <summary>
         /// Reads a designer field of a window (they are private).
         /// </summary>
         public static T Get<T>(object owner, string field)
