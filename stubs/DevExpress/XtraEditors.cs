@@ -212,7 +212,6 @@ namespace DevExpress.XtraEditors.Repository
         protected void Notify() => Changed?.Invoke();
         public string Name { get; set; }
         public bool ReadOnly { get => readOnly; set { readOnly = value; Notify(); } }
-        public bool AutoHeight { get; set; } = true;
         public string NullText { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public void BeginInit() { }

@@ -10,8 +10,6 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraLayout
 {
-    public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
-
     public class BaseLayoutItem : Component, ISupportInitialize
     {
         string text;
@@ -30,9 +28,6 @@ namespace DevExpress.XtraLayout
         public Control Control { get; set; }
         public Locations TextLocation { get; set; }
         public Size TextSize { get; set; }
-        public SizeConstraintsType SizeConstraintsType { get; set; }
-        public Size MinSize { get; set; }
-        public Size MaxSize { get; set; }
     }
 
     public class EmptySpaceItem : BaseLayoutItem { }

@@ -104,6 +104,5 @@ namespace DevExpress.XtraReports.UI
         }
 
         public void ShowPreviewDialog() { using (var f = CreatePreviewForm()) f.ShowDialog(); }
-        public void ShowPreview() => CreatePreviewForm().Show();
     }
 }

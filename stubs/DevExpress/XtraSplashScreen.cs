@@ -4,7 +4,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.Utils;
 using DevExpress.XtraWaitForm;
 
 namespace DevExpress.XtraSplashScreen
@@ -47,7 +46,6 @@ namespace DevExpress.XtraSplashScreen
             if (f != null && !f.IsDisposed) f.Dispose();
         }
 
-        public void SetWaitFormCaption(string caption) => WaitForm?.SetCaption(caption);
         public void SetWaitFormDescription(string description) => WaitForm?.SetDescription(description);
     }
 }
@@ -59,7 +57,6 @@ namespace DevExpress.XtraWaitForm
         public WaitForm() { FormBorderStyle = FormBorderStyle.FixedSingle; ControlBox = false; ShowInTaskbar = false; }
         public virtual void SetCaption(string caption) { }
         public virtual void SetDescription(string description) { }
-        public virtual void ProcessCommand(Enum cmd, object arg) { }
     }
 
     /// <summary>Shows Caption (bold) above Description.</summary>
@@ -77,9 +74,5 @@ namespace DevExpress.XtraWaitForm
         }
         public string Caption { get => caption.Text; set => caption.Text = value; }
         public string Description { get => description.Text; set => description.Text = value; }
-        public bool AutoHeight { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDescription { get; } = new AppearanceObject();
     }
 }
