@@ -30,8 +30,6 @@ namespace DevExpress.XtraLayout
         public Size TextSize { get; set; }
     }
 
-    public class EmptySpaceItem : BaseLayoutItem { }
-
     public class LayoutControlGroup : BaseLayoutItem
     {
         public NotifyList<BaseLayoutItem> Items { get; } = new NotifyList<BaseLayoutItem>();

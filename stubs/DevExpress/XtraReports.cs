@@ -58,11 +58,7 @@ namespace DevExpress.XtraReports.UI
 
     public class DetailBand : Band { }
     public class ReportHeaderBand : Band { }
-    public class ReportFooterBand : Band { }
     public class PageHeaderBand : Band { }
-    public class PageFooterBand : Band { }
-    public class TopMarginBand : Band { }
-    public class BottomMarginBand : Band { }
 
     public class XtraReport : Component, ISupportInitialize
     {
@@ -85,7 +81,6 @@ namespace DevExpress.XtraReports.UI
             foreach (var b in Bands.OfType<ReportHeaderBand>()) lines.AddRange(b.Line(first, true));
             foreach (var b in Bands.OfType<PageHeaderBand>()) lines.AddRange(b.Line(first, false));
             foreach (var r in rows) foreach (var b in Bands.OfType<DetailBand>()) lines.AddRange(b.Line(r, false));
-            foreach (var b in Bands.OfType<ReportFooterBand>()) lines.AddRange(b.Line(first, true));
             return lines.ToArray();
         }
 
