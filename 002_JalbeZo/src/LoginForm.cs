@@ -68,10 +68,5 @@ namespace JalbeZo
             Show();
             txtUsername.Focus();
         }
-
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
     }
 }
