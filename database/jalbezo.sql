@@ -574,7 +574,7 @@ CREATE PROCEDURE sp_grading_get(IN _instructor_id VARCHAR(30), IN _year_level IN
   IN _course_subject_id INT)
 BEGIN
   SELECT sa.id, s.student_id,
-         CONCAT(s.family_name, ', ', s.first_name, IFNULL(CONCAT(' ', s.middle_name), '')) AS student_name,
+         CONCAT(s.family_name, ', ', s.first_name, IFNULL(CONCAT(' ', NULLIF(s.middle_name, '')), '')) AS student_name,
          c.course_code, sp.year_level, cs.section, sa.prelim_grade, sa.midterm_grade, sa.prefinal_grade,
          sa.final_grade, sa.remarks, cs.id AS class_schedule_id
     FROM class_schedules cs
@@ -648,7 +648,7 @@ END$$
 CREATE PROCEDURE sp_grading_batch_approval_breakdown_get(IN _grading_batch_id INT)
 BEGIN
   SELECT g.id, g.subject_attended_id, s.student_id,
-         CONCAT(s.family_name, ', ', s.first_name, IFNULL(CONCAT(' ', s.middle_name), '')) AS student_name,
+         CONCAT(s.family_name, ', ', s.first_name, IFNULL(CONCAT(' ', NULLIF(s.middle_name, '')), '')) AS student_name,
          g.grade_type, ELT(g.grade_type + 1, 'Prelim', 'Midterm', 'Semi-Final', 'Final', 'Final Rating') AS term,
          g.grade, g.status
     FROM subject_attended_grading_approvals g
@@ -693,7 +693,7 @@ END$$
 CREATE PROCEDURE sp_subject_attended_grading_approval_get(IN _grade_batch_id INT)
 BEGIN
   SELECT g.subject_attended_id AS id, s.student_id,
-         CONCAT(s.family_name, ', ', s.first_name, IFNULL(CONCAT(' ', s.middle_name), '')) AS student_name,
+         CONCAT(s.family_name, ', ', s.first_name, IFNULL(CONCAT(' ', NULLIF(s.middle_name, '')), '')) AS student_name,
          MAX(IF(g.grade_type = 0, g.grade, NULL)) AS prelim_grade,
          MAX(IF(g.grade_type = 1, g.grade, NULL)) AS midterm_grade,
          MAX(IF(g.grade_type = 2, g.grade, NULL)) AS prefinal_grade,
@@ -723,7 +723,7 @@ END$$
 CREATE PROCEDURE sp_grading_approve(IN _instructor_id INT)
 BEGIN
   SELECT g.id, b.control_number, s.student_id,
-         CONCAT(s.family_name, ', ', s.first_name, IFNULL(CONCAT(' ', s.middle_name), '')) AS student_name,
+         CONCAT(s.family_name, ', ', s.first_name, IFNULL(CONCAT(' ', NULLIF(s.middle_name, '')), '')) AS student_name,
          sub.code, sub.description, cs.section, g.grade_type,
          ELT(g.grade_type + 1, 'Prelim', 'Midterm', 'Semi-Final', 'Final', 'Final Rating') AS term,
          g.grade, g.date_added
@@ -785,7 +785,7 @@ END$$
 CREATE PROCEDURE sp_rectification_requests_get(IN _faculty_id INT, IN _mode INT)
 BEGIN
   SELECT r.id, r.subject_attended_grading_approval_id AS sag_id, s.student_id,
-         CONCAT(s.family_name, ', ', s.first_name, IFNULL(CONCAT(' ', s.middle_name), '')) AS student_name,
+         CONCAT(s.family_name, ', ', s.first_name, IFNULL(CONCAT(' ', NULLIF(s.middle_name, '')), '')) AS student_name,
          sub.code, sub.description,
          ELT(g.grade_type + 1, 'Prelim', 'Midterm', 'Semi-Final', 'Final', 'Final Rating') AS term,
          r.grade_from, r.grade_to, r.remarks, r.status, r.new_batch_id, u.fullname AS requested_by,
@@ -1236,13 +1236,11 @@ BEGIN
    ORDER BY sub.code;
   SELECT b.code, b.name, b.amount
     FROM students s
-    JOIN accounting_settings a ON a.course_id = s.course_id AND a.year_level = s.year_level AND a.semester = s.semester
-    JOIN bills b ON b.id = a.bill_id AND b.is_active = 1
-   WHERE s.id = v_id
-  UNION ALL
-  SELECT b.code, b.name, b.amount
-    FROM special_accounting_settings x JOIN bills b ON b.id = x.bill_id AND b.is_active = 1
-   WHERE x.student_id = v_id;
+    JOIN bills b ON b.is_active = 1
+     AND (b.id IN (SELECT bill_id FROM accounting_settings a
+                    WHERE a.course_id = s.course_id AND a.year_level = s.year_level AND a.semester = s.semester)
+          OR b.id IN (SELECT bill_id FROM special_accounting_settings x WHERE x.student_id = s.id))
+   WHERE s.id = v_id;
 END$$
 
 -- Enrolls the student with number _student_id in every class of section _section of the schedule
@@ -1568,7 +1566,7 @@ END$$
 
 -- Stores one subjects_attended row per id@code pair of _subject_requested (id = class_schedules.id),
 -- with _status and _semester; each class must be the subject `code` offered to program _course_code.
--- All or nothing.
+-- All or nothing. _added_by is the requester's faculty id; the row keeps that faculty's user id.
 CREATE PROCEDURE sp_subject_attended_request(IN _student_id VARCHAR(30), IN _course_code VARCHAR(30),
   IN _status VARCHAR(20), IN _added_by VARCHAR(20), IN _subject_requested TEXT, IN _semester VARCHAR(10))
 BEGIN
@@ -1602,7 +1600,8 @@ BEGIN
     INSERT INTO subjects_attended (student_id, class_schedule_id, course_subject_id, academic_year_id,
                                    year_level, semester, status, added_by)
     SELECT id, _class, _cs, academic_year_id, year_level, NULLIF(_semester, ''),
-           COALESCE(NULLIF(_status, ''), 'Requesting'), NULLIF(_added_by, '')
+           COALESCE(NULLIF(_status, ''), 'Requesting'),
+           (SELECT u.id FROM users u WHERE u.faculty_id = NULLIF(_added_by, '') ORDER BY u.id LIMIT 1)
       FROM students WHERE id = _student;
   END WHILE;
   COMMIT;
