@@ -336,15 +336,6 @@ namespace JalbeZo.Tests
             Ui.Run(form.Close);
         }
 
-        private static string NewUser(string privilege, string course)
-        {
-            var username = Db.Unique("user");
-            Db.Scalar("INSERT INTO users (fullname, username, password, privilege_id, is_academe, academe_admin_course) " +
-                "SELECT 'Test User', @p0, SHA2('secret', 256), p.id, 1, c.id FROM user_privileges p, courses c WHERE p.privilege_name = @p1 AND c.course_code = @p2",
-                username, privilege, course);
-            return username;
-        }
-
         [Fact]
         public void Global_gets_the_program_and_year_buttons_while_Admin_and_Staff_stay_on_their_own_program()
         {
@@ -354,7 +345,7 @@ namespace JalbeZo.Tests
             foreach (var privilege in new[] { "Global", "Admin", "Staff" })
             {
                 var login = Session.OpenLogin();
-                var main = Session.Login(login, NewUser(privilege, own), "secret");
+                var main = Session.Login(login, Session.NewUser(privilege, 0, 1, 0, 0, Convert.ToString(Db.Scalar("SELECT id FROM courses WHERE course_code = @p0", own))), "secret");
                 var form = OpenAcademe(main);
                 var lue = Ui.Get<LookUpEdit>(form, "lueProgram");
                 var shown = Ui.Run(() => new[] { "btnAddSubject", "btnAddProgram", "btnAcademicYearMan" }.Where(b => Ui.Get<SimpleButton>(form, b).Visible).ToArray());

@@ -77,16 +77,6 @@ namespace JalbeZo.Tests
 
         private static void Click(Form form, string button) => Ui.Start(() => Ui.Get<SimpleButton>(form, button).PerformClick());
 
-        private static string NewUser(string privilege)
-        {
-            Db.UseTestDatabase();
-            var username = Db.Unique("bk");
-            var users = new Users();
-            users.AddUser("", "Backend Tester", username, "secret", 1, 0, privilege, 0, 0, "");
-            Assert.True(users.AddUserIsGood, users.AddUserErrorMessage);
-            return username;
-        }
-
         [Fact]
         public void User_management_adds_a_staff_and_a_global_user_who_see_the_pages_of_their_rights()
         {
@@ -118,10 +108,10 @@ namespace JalbeZo.Tests
         [Fact]
         public void An_edit_keeps_the_password_when_none_is_typed_and_changes_it_when_one_is()
         {
-            var username = NewUser("Staff");
+            var username = Session.NewUser("Staff", 1, 0, 0, 0);
             var form = OpenUsers();
             Focus(form, username);
-            Assert.Equal("Backend Tester", Ui.Run(() => Ui.Get<TextEdit>(form, "txtFullname").Text));
+            Assert.Equal("Test User", Ui.Run(() => Ui.Get<TextEdit>(form, "txtFullname").Text));
 
             Assert.Equal("User saved.", Save(form, "Renamed Tester", null, "", null, "Cashiering"));
             Ui.WaitUntil(() => (string)Row(form, username)["fullname"] == "Renamed Tester", "the edit listed");
@@ -140,7 +130,7 @@ namespace JalbeZo.Tests
         [Fact]
         public void A_deactivated_user_is_listed_inactive_and_cannot_log_in()
         {
-            var username = NewUser("Staff");
+            var username = Session.NewUser("Staff", 1, 0, 0, 0);
             var form = OpenUsers();
             Focus(form, username);
             Click(form, "btnDeactivate");
@@ -184,7 +174,7 @@ namespace JalbeZo.Tests
         [Fact]
         public void GetUsers_lists_developer_accounts_only_to_a_developer()
         {
-            var global = NewUser("Global");
+            var global = Session.NewUser("Global", 1, 0, 0, 0);
             var saved = PublicVariables.Users_id;
             try
             {

@@ -46,6 +46,20 @@ namespace JalbeZo.Tests
         }
 
         /// <summary>
+        /// Adds a user (password "secret") through Users.AddUser, as User Management does, and
+        /// returns the username.
+        /// </summary>
+        public static string NewUser(string privilege, int registrar, int academe, int accounting, int cashiering, string course = "")
+        {
+            Db.UseTestDatabase();
+            var username = Db.Unique("user");
+            var users = new JalbeZo.Dal.Users();
+            users.AddUser("", "Test User", username, "secret", registrar, academe, privilege, accounting, cashiering, course);
+            Xunit.Assert.True(users.AddUserIsGood, users.AddUserErrorMessage);
+            return username;
+        }
+
+        /// <summary>
         /// Logs in as the seeded Developer and returns the main window.
         /// </summary>
         public static Mainform Developer()

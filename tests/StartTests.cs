@@ -24,15 +24,6 @@ namespace JalbeZo.Tests
                 .Where(p => p.Visible).Select(p => p.Text).ToArray());
         }
 
-        private static string NewUser(string privilege, int registrar, int academe, int accounting, int cashiering)
-        {
-            var username = Db.Unique("user");
-            Db.Scalar("INSERT INTO users (fullname, username, password, privilege_id, is_registrar, is_academe, is_accounting, is_cashiering) " +
-                "SELECT 'Test User', @p0, SHA2('secret', 256), id, @p1, @p2, @p3, @p4 FROM user_privileges WHERE privilege_name = @p5",
-                username, registrar, academe, accounting, cashiering, privilege);
-            return username;
-        }
-
         [Fact]
         public void The_seeded_developer_logs_in_sees_every_page_and_the_clock_and_logs_out()
         {
@@ -75,7 +66,7 @@ namespace JalbeZo.Tests
         public void A_staff_account_sees_the_pages_of_its_rights_and_never_the_backend()
         {
             var login = Session.OpenLogin();
-            var main = Session.Login(login, NewUser("Staff", 0, 1, 0, 1), "secret");
+            var main = Session.Login(login, Session.NewUser("Staff", 0, 1, 0, 1), "secret");
 
             Assert.Equal(new[] { "Academe", "Cashiering" }, ShownPages(main));
             Assert.EndsWith(" - Staff Account", Ui.Run(() => main.Text));
@@ -86,7 +77,7 @@ namespace JalbeZo.Tests
         public void A_global_account_with_the_registrar_right_gets_the_backend_without_the_academe_buttons()
         {
             var login = Session.OpenLogin();
-            var main = Session.Login(login, NewUser("Global", 1, 0, 0, 0), "secret");
+            var main = Session.Login(login, Session.NewUser("Global", 1, 0, 0, 0), "secret");
 
             Assert.Equal(new[] { "Registrar", "Backend" }, ShownPages(main));
             foreach (var hidden in new[] { "btnAddSubjects", "btnAcadYear", "btnProgram" })
