@@ -77,7 +77,7 @@ namespace JalbeZo.Tests
             return form;
         }
 
-        private static bool Idle(Form form) => !Ui.Get<BackgroundWorker>(form, "bwGetStudents").IsBusy;
+        private static bool Idle(Form form) => !Ui.Get<BackgroundWorker>(form, "bwGetStudents").IsBusy && !Ui.Get<BackgroundWorker>(form, "bwGetInfo").IsBusy;
 
         private static string[] Shown(Form form) => Ui.Run(() =>
         {
@@ -94,35 +94,36 @@ namespace JalbeZo.Tests
             return Shown(form);
         }
 
-        private static void Focus(Form form, string number) => Ui.Run(() =>
+        /// <summary>Picks the student's row and waits for the fields to show the student.</summary>
+        private static void Focus(Form form, string number)
         {
-            var gv = Ui.Get<GridView>(form, "gvStudents");
-            gv.FocusedRowHandle = Enumerable.Range(0, gv.RowCount).First(h => gv.GetRowCellValue(h, "student_id").ToString() == number);
-        });
+            Ui.Run(() =>
+            {
+                var gv = Ui.Get<GridView>(form, "gvStudents");
+                gv.FocusedRowHandle = Enumerable.Range(0, gv.RowCount).First(h => gv.GetRowCellValue(h, "student_id").ToString() == number);
+            });
+            Ui.WaitUntil(() => Idle(form), "the student's values");
+        }
 
         private static T Get<T>(Form form, string name) => Ui.Get<T>(form, name);
 
-        private static StudentEnrollmentForm OpenDialog(Form form, string button)
+        /// <summary>Clicks a save button, returns the message it ends with, and waits for the list to reload.</summary>
+        private static string Save(Form form, string button)
         {
-            var dialog = Ui.Opens<StudentEnrollmentForm>(() => Get<SimpleButton>(form, button).PerformClick());
-            Ui.WaitUntil(() => !Ui.Get<BackgroundWorker>(dialog, "bwGetInfo").IsBusy, "the student's values");
-            return dialog;
-        }
-
-        /// <summary>Clicks a dialog button, returns the message it ends with, and waits for the list to reload.</summary>
-        private static string Save(Form form, StudentEnrollmentForm dialog, string button)
-        {
-            Ui.Start(() => Get<SimpleButton>(dialog, button).PerformClick());
+            var before = Ui.Run(() => Ui.Get<GridControl>(form, "gcStudents").DataSource);
+            Ui.Start(() => Get<SimpleButton>(form, button).PerformClick());
             var message = Ui.Answer();
-            Ui.WaitUntil(() => dialog.IsDisposed && Idle(form), "the dialog to close and the list to reload");
+            Ui.WaitUntil(() => Ui.Get<GridControl>(form, "gcStudents").DataSource != before && Idle(form), "the reloaded list");
             return message;
         }
 
-        private static void Fill(StudentEnrollmentForm d, int course, int year, string family) => Ui.Run(() =>
+        /// <summary>Empties the fields for a new student and fills the required ones.</summary>
+        private static void Fill(Form d, int course, int year, string family) => Ui.Run(() =>
         {
-            Get<LookUpEdit>(d, "lueProgram").EditValue = course;
-            Get<LookUpEdit>(d, "lueSchoolYear").EditValue = year;
-            Get<ComboBoxEdit>(d, "cmbYearLevel").Text = "3";
+            Get<SimpleButton>(d, "btnNew").PerformClick();
+            Get<LookUpEdit>(d, "lueStudentProgram").EditValue = course;
+            Get<LookUpEdit>(d, "lueStudentSchoolYear").EditValue = year;
+            Get<ComboBoxEdit>(d, "cmbStudentYearLevel").Text = "3";
             Get<ComboBoxEdit>(d, "cmbSemester").SelectedIndex = 2;
             Get<TextEdit>(d, "txtFamilyName").Text = family;
             Get<TextEdit>(d, "txtFirstName").Text = "Maria";
@@ -153,15 +154,15 @@ namespace JalbeZo.Tests
         {
             int course = NewCourse(out _), year = NewYear();
             var form = OpenStudents();
-            var dialog = OpenDialog(form, "btnEnroll");
+            Ui.Run(() => Get<SimpleButton>(form, "btnNew").PerformClick());
 
-            Ui.Start(() => Get<SimpleButton>(dialog, "btnFinalize").PerformClick());
+            Ui.Start(() => Get<SimpleButton>(form, "btnFinalize").PerformClick());
             Assert.Equal("Please fill in the fields marked *.", Ui.Answer());
 
             var family = Db.Unique("Fam");
-            Fill(dialog, course, year, family);
-            Ui.Run(() => { Get<TextEdit>(dialog, "txtHeight").Text = "150.5"; Get<CheckEdit>(dialog, "chkFreeTuition").Checked = true; });
-            Assert.Equal("Student enrolled.", Save(form, dialog, "btnFinalize"));
+            Fill(form, course, year, family);
+            Ui.Run(() => { Get<TextEdit>(form, "txtHeight").Text = "150.5"; Get<CheckEdit>(form, "chkStudentFreeTuition").Checked = true; });
+            Assert.Equal("Student enrolled.", Save(form, "btnFinalize"));
 
             Assert.Equal(course + "|" + year + "|3|3|150.50|1|1", Db.Scalar("SELECT CONCAT_WS('|', course_id, academic_year_id, year_level, " +
                 "semester, height, is_free_tuition, is_finalized) FROM students WHERE family_name = @p0", family));
@@ -176,18 +177,16 @@ namespace JalbeZo.Tests
             int course = NewCourse(out _), year = NewYear();
             var form = OpenStudents();
             Assert.Empty(Change(form, () => Get<LookUpEdit>(form, "lueProgram").EditValue = course));
-            var dialog = OpenDialog(form, "btnEnroll");
             var family = Db.Unique("Draft");
-            Fill(dialog, course, year, family);
-            Assert.Equal("Saved as draft.", Save(form, dialog, "btnSaveDraft"));
+            Fill(form, course, year, family);
+            Assert.Equal("Saved as draft.", Save(form, "btnSaveDraft"));
             var number = (string)Db.Scalar("SELECT student_id FROM students WHERE family_name = @p0", family);
             Assert.Empty(Shown(form));
 
             Assert.Contains(number, Change(form, () => Get<CheckEdit>(form, "chkDrafts").Checked = true));
             Focus(form, number);
-            dialog = OpenDialog(form, "btnEdit");
-            Assert.True(Ui.Run(() => Get<SimpleButton>(dialog, "btnSaveDraft").Visible));
-            Assert.Equal("Student saved.", Save(form, dialog, "btnFinalize"));
+            Assert.True(Ui.Run(() => Get<SimpleButton>(form, "btnSaveDraft").Visible));
+            Assert.Equal("Student saved.", Save(form, "btnFinalize"));
             Assert.DoesNotContain(number, Shown(form));
             Assert.Equal(new[] { number }, Change(form, () => Get<CheckEdit>(form, "chkDrafts").Checked = false));
         }
@@ -201,21 +200,20 @@ namespace JalbeZo.Tests
             var form = OpenStudents();
             Change(form, () => Get<LookUpEdit>(form, "lueProgram").EditValue = course);
             Focus(form, number);
-            var dialog = OpenDialog(form, "btnEdit");
 
-            Assert.Equal(family, Ui.Run(() => Get<TextEdit>(dialog, "txtFamilyName").Text));
-            Assert.Equal(code, Ui.Run(() => Get<LookUpEdit>(dialog, "lueProgram").Text));
-            Assert.Equal("2", Ui.Run(() => Get<ComboBoxEdit>(dialog, "cmbYearLevel").Text));
-            Assert.False(Ui.Run(() => Get<SimpleButton>(dialog, "btnSaveDraft").Visible || Get<LookUpEdit>(dialog, "lueProgram").Enabled));
+            Assert.Equal(family, Ui.Run(() => Get<TextEdit>(form, "txtFamilyName").Text));
+            Assert.Equal(code, Ui.Run(() => Get<LookUpEdit>(form, "lueStudentProgram").Text));
+            Assert.Equal("2", Ui.Run(() => Get<ComboBoxEdit>(form, "cmbStudentYearLevel").Text));
+            Assert.False(Ui.Run(() => Get<SimpleButton>(form, "btnSaveDraft").Visible || Get<LookUpEdit>(form, "lueStudentProgram").Enabled));
 
             var newNumber = Db.Unique("N");
             Ui.Run(() =>
             {
-                Get<TextEdit>(dialog, "txtStudentNo").Text = newNumber;
-                Get<TextEdit>(dialog, "txtFamilyName").Text = family + "X";
-                Get<TextEdit>(dialog, "txtContactNo").Text = "0999";
+                Get<TextEdit>(form, "txtStudentNo").Text = newNumber;
+                Get<TextEdit>(form, "txtFamilyName").Text = family + "X";
+                Get<TextEdit>(form, "txtContactNo").Text = "0999";
             });
-            Assert.Equal("Student saved.", Save(form, dialog, "btnFinalize"));
+            Assert.Equal("Student saved.", Save(form, "btnFinalize"));
             Assert.Equal(family + "X|0999|2|1", Db.Scalar("SELECT CONCAT_WS('|', family_name, contact_no, year_level, is_finalized) " +
                 "FROM students WHERE student_id = @p0", newNumber));
             Assert.Equal(new[] { newNumber }, Shown(form));
