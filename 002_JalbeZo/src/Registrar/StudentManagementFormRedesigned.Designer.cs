@@ -303,6 +303,7 @@ namespace JalbeZo.Registrar
             this.Name = "StudentManagementFormRedesigned";
             this.Text = "Students";
             this.Shown += new System.EventHandler(this.StudentManagementFormRedesigned_Shown);
+            this.Resize += new System.EventHandler(this.StudentManagementFormRedesigned_Resize);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -76,6 +76,17 @@ namespace JalbeZo.Registrar
         }
 
         #region Functions & Methods
+        /// <summary>
+        /// The fields take at most half of the room under the filters, so the list stays in sight in a
+        /// small window; the panel scrolls.
+        /// </summary>
+        private void StudentManagementFormRedesigned_Resize(object sender, EventArgs e)
+        {
+            int height = Math.Min(270, (ClientSize.Height - gcStudents.Top - 18) / 2);
+            pnlStudent.SetBounds(gcStudents.Left, ClientSize.Height - height - 12, ClientSize.Width - 2 * gcStudents.Left, height);
+            gcStudents.Height = pnlStudent.Top - gcStudents.Top - 6;
+        }
+
         private void ShowLoading(string message)
         {
             try
