@@ -40,8 +40,10 @@ namespace DevExpress.XtraLayout
 
     public class OptionsCustomizationForm { public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; } }
 
-    public class LayoutControl : Control, ISupportInitialize
+    /// <summary>Items keep their designer places; the control scrolls when they don't fit.</summary>
+    public class LayoutControl : ScrollableControl, ISupportInitialize
     {
+        public LayoutControl() { AutoScroll = true; }
         LayoutControlGroup root;
         readonly List<Control> labels = new List<Control>();
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
