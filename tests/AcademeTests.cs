@@ -319,6 +319,23 @@ namespace JalbeZo.Tests
         }
 
         [Fact]
+        public void Opening_the_screen_loads_the_curriculum_of_the_first_year_and_program_once_both_are_set()
+        {
+            // The defaults: the latest school year and the first program code.
+            var year = Db.Unique("ZZ");
+            new Academe().AddSchoolYear(year);
+            var program = Db.Unique("0");
+            new Academe().AddProgram(program, "Program " + program);
+            var subject = NewSubject();
+            Put(program, Id("SELECT id FROM academic_years WHERE acad_year = @p0", year), subject, "1", "1");
+
+            var form = OpenAcademe(Session.Developer());
+            Ui.WaitUntil(() => Curriculum(form).Length == 1 && !Busy(form, "bwLoadData"), "the first load");
+            Assert.Equal(new[] { "1/1/" + subject }, Curriculum(form));
+            Ui.Run(form.Close);
+        }
+
+        [Fact]
         public void Print_previews_the_program_name_and_its_curriculum_rows()
         {
             string program = NewProgram(), year = NewYear(), s1 = NewSubject(), s2 = NewSubject();

@@ -226,10 +226,9 @@ namespace JalbeZo
         /// </summary>
         private void lueSchoolYear_EditValueChanged(object sender, EventArgs e)
         {
-            if (!this.firstload)
+            if (!this.firstload || !firstload2)
                 LoadData();
-            else
-                firstload = false;
+            firstload = false;
         }
 
         /// <summary>
@@ -239,10 +238,9 @@ namespace JalbeZo
         /// </summary>
         private void lueProgram_EditValueChanged(object sender, EventArgs e)
         {
-            if (!firstload2)
+            if (!firstload2 || !this.firstload)
                 LoadData();
-            else
-                firstload2 = false;
+            firstload2 = false;
         }
 
         private void bwGetProgram_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
