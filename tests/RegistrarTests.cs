@@ -240,8 +240,7 @@ namespace JalbeZo.Tests
             var student = NewStudent(course);
 
             var main = Session.Developer();
-            Ui.Run(() => { foreach (var f in Application.OpenForms.OfType<StudentRequestForm>().ToArray()) f.Close(); });
-            var lookup = Session.Open<StudentLookUpForm>(main, "btnStudentsRequestManagement");
+            var lookup = Session.OpenRequests(main);
             var form = Ui.Run(() => Application.OpenForms.OfType<StudentRequestForm>().Last());
             var view = Get<GridView>(form, "gvSubjects");
             Pick(lookup, student);
@@ -275,8 +274,7 @@ namespace JalbeZo.Tests
             var student = NewStudent(course);
 
             var main = Session.Developer();
-            Ui.Run(() => { foreach (var f in Application.OpenForms.OfType<StudentRequestForm>().ToArray()) f.Close(); });
-            var lookup = Session.Open<StudentLookUpForm>(main, "btnStudentsRequestManagement");
+            var lookup = Session.OpenRequests(main);
             var form = Ui.Run(() => Application.OpenForms.OfType<StudentRequestForm>().Last());
             var view = Get<GridView>(form, "gvSubjects");
             Pick(lookup, student);

@@ -79,6 +79,16 @@ namespace JalbeZo.Tests
         }
 
         /// <summary>
+        /// Opens Students Request Management, closing one an earlier test left, and returns the
+        /// student lookup it opens at once.
+        /// </summary>
+        public static StudentLookUpForm OpenRequests(Mainform main)
+        {
+            Ui.Run(() => { foreach (var form in Application.OpenForms.OfType<StudentRequestForm>().ToArray()) form.Close(); });
+            return Open<StudentLookUpForm>(main, "btnStudentsRequestManagement");
+        }
+
+        /// <summary>
         /// Clicks a ribbon button whose window or message is modal, and returns at once.
         /// </summary>
         public static void Click(Mainform main, string button)

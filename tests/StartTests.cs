@@ -102,11 +102,9 @@ namespace JalbeZo.Tests
             Assert.All(windows, w => Assert.Same(main, Ui.Run(() => w.MdiParent)));
 
             // The request screen opens its student lookup as soon as it shows.
-            Ui.Run(() => { foreach (var form in Application.OpenForms.OfType<StudentRequestForm>().ToArray()) form.Close(); });
-            var lookup = Session.Open<StudentLookUpForm>(main, "btnStudentsRequestManagement");
+            var lookup = Session.OpenRequests(main);
             Ui.Run(lookup.Close);
             Ui.WaitUntil(() => Application.OpenForms.OfType<StudentRequestForm>().Any(f => f.MdiParent == main), "the request screen");
-            Ui.Run(() => { foreach (var form in Application.OpenForms.OfType<StudentRequestForm>().ToArray()) form.Close(); });
 
             Action<Form> close = dialog => Ui.Run(dialog.Close);
             close(Session.Open<AccountingManagementForm>(main, "btnAccountingManagement"));
