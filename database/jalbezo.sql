@@ -551,9 +551,10 @@ INSERT INTO courses (course_code, course_description) VALUES ('BSIT', 'Bachelor 
 -- An instructor's classes (sp_grading_get_parent) and their enrolled students (sp_grading_get: column
 -- 0 is subjects_attended.id, 6..9 the grades, as RequestGrading reads them). A batch holds the grades
 -- requested (status Pending); approval (a batch, or one grade) copies them into subjects_attended,
--- then the registrar receives the batch. An approved grade changes through a rectification request,
--- approved, then applied. Grade types: 0 Prelim, 1 Midterm, 2 Semi-Final, 3 Final, 4 Final Rating
--- (3 and 4 both go to final_grade). Status modes: 0 Pending, 1 Approved, 2 Disapproved.
+-- and once no grade of it is Pending the registrar receives the batch. An approved grade changes
+-- through a rectification request, approved, then applied. Grade types: 0 Prelim, 1 Midterm,
+-- 2 Semi-Final, 3 Final, 4 Final Rating (3 and 4 both go to final_grade). Status modes: 0 Pending,
+-- 1 Approved, 2 Disapproved.
 DELIMITER $$
 CREATE PROCEDURE sp_grading_get_parent(IN _instructor_id VARCHAR(30))
 BEGIN
@@ -740,6 +741,8 @@ BEGIN
 END$$
 
 -- One grade request: mode 1 approves it (and copies the grade into subjects_attended), 2 disapproves.
+-- Deciding the last Pending grade of a submitted batch marks the batch approved, as
+-- sp_grading_batch_approve does.
 CREATE PROCEDURE sp_grading_status_update(IN _id VARCHAR(20), IN _mode INT, IN _instructor_id VARCHAR(30))
 BEGIN
   IF _mode NOT IN (1, 2) THEN
@@ -757,6 +760,12 @@ BEGIN
            sa.final_grade = IF(g.grade_type IN (3, 4), g.grade, sa.final_grade)
      WHERE g.id = _id;
   END IF;
+  UPDATE grading_batches b
+     SET b.is_approved = 1, b.approved_by = NULLIF(_instructor_id, ''), b.date_approved = NOW()
+   WHERE b.id = (SELECT batch_control_id FROM subject_attended_grading_approvals WHERE id = NULLIF(_id, ''))
+     AND b.is_submitted = 1 AND b.is_approved = 0
+     AND NOT EXISTS (SELECT 1 FROM subject_attended_grading_approvals p
+                      WHERE p.batch_control_id = b.id AND p.status = 'Pending' AND p.is_active = 1);
 END$$
 
 CREATE PROCEDURE sp_grading_control_get()

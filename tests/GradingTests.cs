@@ -125,6 +125,31 @@ namespace JalbeZo.Tests
         }
 
         [Fact]
+        public void A_batch_whose_grades_are_decided_one_by_one_is_approved_once_none_is_pending_and_received()
+        {
+            var c = NewClass();
+            var batch = Submit(c, new[] { "1.50", "1.75", null, null });
+            var prelim = Grading.GetBatchedBreakdown(batch);
+            var midterm = prelim.Copy();
+            prelim.Rows.RemoveAt(1);
+            midterm.Rows.RemoveAt(0);
+
+            Grading.UpdateGradingRequest(prelim, 1);
+            Assert.True(Lists(Grading.GetGradingBatched(0), batch));
+            Assert.False(Lists(Grading.GetGradingBatched(1), batch));
+            Grading.UpdateGradingRequest(midterm, 2);
+            Assert.True(Grading.UpdateGradingRequestIsGood, Grading.UpdateGradingRequestErrorMessage);
+            Assert.True(Lists(Grading.GetGradingBatched(1), batch));
+
+            Grading.ReceiveBatchedGrade(batch);
+            Assert.True(Grading.ReceiveBatchedGradeIsGood, Grading.ReceiveBatchedGradeErrorMessage);
+            var received = Grading.GetReceivedGrades(DateTime.Today, DateTime.Today).Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["id"]) == batch);
+            Assert.Equal(true, received["is_received"]);
+            Assert.Equal("1.50", Grade(c, 0, "prelim_grade"));
+            Assert.Null(Grade(c, 0, "midterm_grade"));
+        }
+
+        [Fact]
         public void A_rectification_is_requested_approved_then_changes_the_grade_on_the_grade_sheets()
         {
             var c = NewClass();
