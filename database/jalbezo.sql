@@ -320,8 +320,8 @@ CREATE TABLE class_schedules (
 -- Academe (requests, additional/removed subjects), Grading, Evaluate (history), Students (COR, TOR,
 -- class lists, bulk enrollment), Audit. A student's subject in one term: status 'Requesting' when
 -- asked for, then e.g. 'Enrolled' / 'Dropped'. Grade columns by Grading's _grade_type:
--- 0 prelim_grade, 1 midterm_grade, 2 prefinal_grade, 3 final_grade (type 4 is the final grade again,
--- as the final rating); grades are text ('1.25', 'INC', 'DRP'). remarks e.g. 'Passed'/'Failed'.
+-- 0 prelim_grade, 1 midterm_grade, 2 prefinal_grade, 3 final_grade, 4 final_rating; grades are
+-- text ('1.25', 'INC', 'DRP'). remarks e.g. 'Passed'/'Failed'.
 CREATE TABLE subjects_attended (
   id INT AUTO_INCREMENT PRIMARY KEY,
   student_id INT NOT NULL,
@@ -335,6 +335,7 @@ CREATE TABLE subjects_attended (
   midterm_grade VARCHAR(10) NULL,
   prefinal_grade VARCHAR(10) NULL,
   final_grade VARCHAR(10) NULL,
+  final_rating VARCHAR(10) NULL,
   remarks VARCHAR(100) NULL,
   added_by INT NULL,
   date_added DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
@@ -549,11 +550,11 @@ INSERT INTO courses (course_code, course_description) VALUES ('BSIT', 'Bachelor 
 
 -- ===== Grading procedures =====
 -- An instructor's classes (sp_grading_get_parent) and their enrolled students (sp_grading_get: column
--- 0 is subjects_attended.id, 6..9 the grades, as RequestGrading reads them). A batch holds the grades
+-- 0 is subjects_attended.id, 6..10 the grades, as RequestGrading reads them). A batch holds the grades
 -- requested (status Pending); approval (a batch, or one grade) copies them into subjects_attended,
 -- and once no grade of it is Pending the registrar receives the batch. An approved grade changes
 -- through a rectification request, approved, then applied. Grade types: 0 Prelim, 1 Midterm,
--- 2 Semi-Final, 3 Final, 4 Final Rating (3 and 4 both go to final_grade). Status modes: 0 Pending,
+-- 2 Semi-Final, 3 Final, 4 Final Rating (to final_rating). Status modes: 0 Pending,
 -- 1 Approved, 2 Disapproved.
 DELIMITER $$
 CREATE PROCEDURE sp_grading_get_parent(IN _instructor_id VARCHAR(30))
@@ -577,7 +578,7 @@ BEGIN
   SELECT sa.id, s.student_id,
          CONCAT(s.family_name, ', ', s.first_name, IFNULL(CONCAT(' ', NULLIF(s.middle_name, '')), '')) AS student_name,
          c.course_code, sp.year_level, cs.section, sa.prelim_grade, sa.midterm_grade, sa.prefinal_grade,
-         sa.final_grade, sa.remarks, cs.id AS class_schedule_id
+         sa.final_grade, sa.final_rating, sa.remarks, cs.id AS class_schedule_id
     FROM class_schedules cs
     JOIN schedule_parents sp ON sp.id = cs.schedule_parent_id
     JOIN subjects_attended sa ON sa.class_schedule_id = cs.id AND sa.status = 'Enrolled'
@@ -669,12 +670,13 @@ BEGIN
   UPDATE subjects_attended sa
     JOIN (SELECT subject_attended_id, MAX(IF(grade_type = 0, grade, NULL)) g0,
                  MAX(IF(grade_type = 1, grade, NULL)) g1, MAX(IF(grade_type = 2, grade, NULL)) g2,
-                 MAX(IF(grade_type IN (3, 4), grade, NULL)) g3
+                 MAX(IF(grade_type = 3, grade, NULL)) g3, MAX(IF(grade_type = 4, grade, NULL)) g4
             FROM subject_attended_grading_approvals
            WHERE batch_control_id = _batch_id AND status = 'Pending' AND is_active = 1
            GROUP BY subject_attended_id) x ON x.subject_attended_id = sa.id
      SET sa.prelim_grade = IFNULL(x.g0, sa.prelim_grade), sa.midterm_grade = IFNULL(x.g1, sa.midterm_grade),
          sa.prefinal_grade = IFNULL(x.g2, sa.prefinal_grade), sa.final_grade = IFNULL(x.g3, sa.final_grade),
+         sa.final_rating = IFNULL(x.g4, sa.final_rating),
          sa.updated_by = NULLIF(_user_id, '');
   UPDATE subject_attended_grading_approvals
      SET status = 'Approved', updated_by = NULLIF(_user_id, ''), date_updated = NOW()
@@ -714,7 +716,7 @@ CREATE PROCEDURE sp_subject_attended_grading_approval_request(IN _subject_attend
   IN _grade VARCHAR(10), IN _grade_type INT, IN _batch_control_id INT, IN _faculty_id VARCHAR(30))
 BEGIN
   IF NOT EXISTS (SELECT 1 FROM subjects_attended WHERE id = NULLIF(_subject_attended_id, '')
-       AND ELT(_grade_type + 1, prelim_grade, midterm_grade, prefinal_grade, final_grade, final_grade) <=> _grade) THEN
+       AND ELT(_grade_type + 1, prelim_grade, midterm_grade, prefinal_grade, final_grade, final_rating) <=> _grade) THEN
     INSERT INTO subject_attended_grading_approvals (subject_attended_id, grade_type, grade, batch_control_id, faculty_id)
     VALUES (NULLIF(_subject_attended_id, ''), _grade_type, _grade, NULLIF(_batch_control_id, 0), NULLIF(_faculty_id, ''));
   END IF;
@@ -757,7 +759,8 @@ BEGIN
        SET sa.prelim_grade = IF(g.grade_type = 0, g.grade, sa.prelim_grade),
            sa.midterm_grade = IF(g.grade_type = 1, g.grade, sa.midterm_grade),
            sa.prefinal_grade = IF(g.grade_type = 2, g.grade, sa.prefinal_grade),
-           sa.final_grade = IF(g.grade_type IN (3, 4), g.grade, sa.final_grade)
+           sa.final_grade = IF(g.grade_type = 3, g.grade, sa.final_grade),
+           sa.final_rating = IF(g.grade_type = 4, g.grade, sa.final_rating)
      WHERE g.id = _id;
   END IF;
   UPDATE grading_batches b
@@ -843,7 +846,8 @@ BEGIN
      SET sa.prelim_grade = IF(g.grade_type = 0, g.grade, sa.prelim_grade),
          sa.midterm_grade = IF(g.grade_type = 1, g.grade, sa.midterm_grade),
          sa.prefinal_grade = IF(g.grade_type = 2, g.grade, sa.prefinal_grade),
-         sa.final_grade = IF(g.grade_type IN (3, 4), g.grade, sa.final_grade)
+         sa.final_grade = IF(g.grade_type = 3, g.grade, sa.final_grade),
+         sa.final_rating = IF(g.grade_type = 4, g.grade, sa.final_rating)
    WHERE g.id = _sag_id;
 END$$
 

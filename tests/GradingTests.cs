@@ -38,7 +38,7 @@ namespace JalbeZo.Tests
         }
 
         /// <summary>
-        /// The instructor's class sheet with the given grades typed into columns 6..9 of each
+        /// The instructor's class sheet with the given grades typed into columns 6..10 of each
         /// student's row (null leaves a cell as it came), filed as a new submitted batch.
         /// </summary>
         private static int Submit(Class c, params string[][] grades)
@@ -48,7 +48,7 @@ namespace JalbeZo.Tests
             for (int i = 0; i < grades.Length; i++)
             {
                 var row = sheet.Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r[0]) == c.Attended[i]);
-                for (int col = 0; col < 4; col++)
+                for (int col = 0; col < grades[i].Length; col++)
                     if (grades[i][col] != null) row[6 + col] = grades[i][col];
             }
             var batch = Grading.BatchGradeInsert(Db.Unique("CN"), c.Faculty, c.Schedule, 1);
@@ -71,13 +71,13 @@ namespace JalbeZo.Tests
             Assert.Equal(c.Schedule, Convert.ToInt32(classes.Rows.Cast<DataRow>().Single()["id"]));
             Assert.Equal(2L, classes.Rows[0]["students"]);
 
-            var batch = Submit(c, new[] { "1.50", null, null, "1.75" }, new[] { "2.00", null, null, "2.25" });
+            var batch = Submit(c, new[] { "1.50", null, null, "1.75", "2.00" }, new[] { "2.00", null, null, "2.25" });
             Assert.True(Lists(Grading.GetGradingBatch(1, 1), batch));
             var submitted = Grading.GetSubmittedGrades(batch);
-            Assert.Equal(new[] { "1.50", "1.75", "1.75" }, new[] { "prelim_grade", "final_grade", "final_rating" }
+            Assert.Equal(new[] { "1.50", "1.75", "2.00" }, new[] { "prelim_grade", "final_grade", "final_rating" }
                 .Select(col => submitted.Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["id"]) == c.Attended[0])[col].ToString()));
-            // Column 9 goes as the final grade and again as the final rating (the mended fifth request).
-            Assert.Equal(6, Grading.GetBatchedBreakdown(batch).Rows.Count);
+            // Column 9 goes once, as the final grade; column 10 as the final rating.
+            Assert.Equal(5, Grading.GetBatchedBreakdown(batch).Rows.Count);
             Assert.True(Lists(Grading.GetGradingBatched(0), batch));
             Assert.Null(Grade(c, 0, "prelim_grade"));
 
@@ -85,7 +85,7 @@ namespace JalbeZo.Tests
             Assert.True(Grading.ApproveBatchedGradeIsGood, Grading.ApproveBatchedGradeErrorMessage);
             Assert.False(Lists(Grading.GetGradingBatched(0), batch));
             Assert.True(Lists(Grading.GetGradingBatched(1), batch));
-            Assert.Equal("2.25", Grade(c, 1, "final_grade"));
+            Assert.Equal(new[] { "2.25", "2.00", null }, new[] { Grade(c, 1, "final_grade"), Grade(c, 0, "final_rating"), Grade(c, 1, "final_rating") });
             Assert.All(Grading.GetBatchedBreakdown(batch).Rows.Cast<DataRow>(), r => Assert.Equal("Approved", r["status"]));
 
             Grading.ReceiveBatchedGrade(batch);

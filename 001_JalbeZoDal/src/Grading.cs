@@ -568,8 +568,8 @@ namespace JalbeZo.Dal
                 {
                     Conn.Open();
 
-                    // Each row can send up to five grade requests: one per non-empty grade column 6
-                    // to 8, two for column 9 (types 3 and 4), all under column 0's id. Columns are read by
+                    // Each row can send up to five grade requests, one per non-empty grade column 6 to 10,
+                    // all under the same subject_attended id from column 0. Columns are read by
                     // position, so the caller's table must keep this column order.
                     foreach (DataRow rw in dt.Rows)
                     {
@@ -631,13 +631,13 @@ namespace JalbeZo.Dal
 
                             request1.ExecuteNonQuery();
                         }
-                        if (!String.IsNullOrEmpty(rw[9].ToString()))
+                        if (!String.IsNullOrEmpty(rw[10].ToString()))
                         {
                             MySqlCommand request1 = new MySqlCommand("sp_subject_attended_grading_approval_request", Conn);
                             request1.CommandType = CommandType.StoredProcedure;
 
                             request1.Parameters.Add(new MySqlParameter("_subject_attended_id", rw[0].ToString()));
-                            request1.Parameters.Add(new MySqlParameter("_grade", rw[9].ToString()));
+                            request1.Parameters.Add(new MySqlParameter("_grade", rw[10].ToString()));
                             request1.Parameters.Add(new MySqlParameter("_grade_type", 4));
                             request1.Parameters.Add(new MySqlParameter("_batch_control_id", _batch_control_id));
                             request1.Parameters.Add(new MySqlParameter("_faculty_id", PublicVariables.FacultyID));
