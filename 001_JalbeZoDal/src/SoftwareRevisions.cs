@@ -12,8 +12,7 @@ namespace JalbeZo.Dal
     public class SoftwareRevisions
     {
         /// <summary>
-        /// This flag is set true on success but never reset on failure, so once it has been true it
-        /// stays true after a later error on the same instance.
+        /// Set true on success and false on failure, so it tells how the last call went.
         /// </summary>
         public bool GetLatestSuccessfull = false;
         public string GetLatestErrorMessage = string.Empty;
@@ -51,6 +50,7 @@ namespace JalbeZo.Dal
             }
             catch (Exception ex)
             {
+                GetLatestSuccessfull = false;
                 GetLatestErrorMessage = ex.Message + "\nFunction : Get Latest Update";
                 return null;
             }

@@ -1034,7 +1034,7 @@ namespace JalbeZo.Dal
                 {
                     conn.Open();
                     string notEnrolled = null;
-                    // An empty table makes no calls. The flag then keeps its previous value, and
+                    // An empty table makes no calls; the flag is still set once the loop ends, and
                     // unenrolled becomes null.
                     foreach (DataRow row in dtStudentList.Rows)
                     {
@@ -1064,6 +1064,7 @@ namespace JalbeZo.Dal
                             notEnrolled = notEnrolled + unenroll.Value.ToString() + "\n";
 
                     }
+                    BulkEnrollmentSuccessful = true;
                     // The header is added only when at least one student was reported, so callers
                     // can test for null instead of parsing the text.
                     if (!string.IsNullOrEmpty(notEnrolled))
