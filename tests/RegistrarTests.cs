@@ -260,7 +260,7 @@ namespace JalbeZo.Tests
         }
 
         [Fact]
-        public void A_request_refuses_a_duplicate_code_asks_past_24_units_and_warns_of_a_shared_piece_only_across_two_subjects()
+        public void A_request_refuses_a_duplicate_code_and_a_piece_shared_by_two_subjects_and_asks_past_24_units()
         {
             var code = Db.Unique("RP");
             var course = NewProgram(code);
@@ -271,6 +271,8 @@ namespace JalbeZo.Tests
             var big1 = Class(title, big, "MW 7:30 - 9:00,\nF 1:00 - 2:00");
             var other1 = Class(title, other, "MW 7:30 - 9:00,\nTh 1:00 - 2:00");
             var big2 = Scheduling.GetSchedule(title).Select("section = 2 AND code = '" + big + "'")[0]["id"].ToString();
+            var other2 = Scheduling.GetSchedule(title).Select("section = 2 AND code = '" + other + "'")[0]["id"].ToString();
+            Scheduling.SaveSchedule("", "F 1:00 - 2:00", other2);
             var student = NewStudent(course);
 
             var main = Session.Developer();
@@ -283,12 +285,16 @@ namespace JalbeZo.Tests
             Tick(view, big1, big2);
             Assert.Equal("Duplicate subject is not allowed!", ClickAndAnswer(form, "btnRequest"));
 
-            // 25 units sharing the piece "MW 7:30 - 9:00": the screen names each day it reads, warns, then asks.
+            // A piece shared with a two-day or a one-day schedule is told once, and nothing is asked or sent.
             Tick(view, big1, other1);
-            Ui.Start(() => Get<SimpleButton>(form, "btnRequest").PerformClick());
-            var told = Enumerable.Range(0, 9).Select(_ => Ui.Answer()).ToArray();
-            Assert.Equal(new[] { "MW", "Th", "MW", "Th", "MW", "F", "MW", "F", "Overlapping Schedule" }, told);
-            Assert.StartsWith("Total Units Exceed", Ui.Answer(DialogResult.Cancel));
+            Assert.Equal("Overlapping Schedule", ClickAndAnswer(form, "btnRequest"));
+            Tick(view, big1, other2);
+            Assert.Equal("Overlapping Schedule", ClickAndAnswer(form, "btnRequest"));
+            Assert.Equal("", Requests(student));
+
+            // 25 units with no shared piece: the screen asks first.
+            Tick(view, big2, other1);
+            Assert.StartsWith("Total Units Exceed", ClickAndAnswer(form, "btnRequest", DialogResult.Cancel));
             Assert.Equal("", Requests(student));
 
             // One two-day subject alone overlaps nothing.

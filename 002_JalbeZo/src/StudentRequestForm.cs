@@ -68,6 +68,7 @@ namespace JalbeZo
         {
             StudentLookUpForm frm = new StudentLookUpForm();
             frm.ShowDialog();
+            frm.Dispose();
             if (!frm.IsCanceled)
             {
                 txtFirstName.Text = frm.FirstName;
@@ -178,7 +179,7 @@ namespace JalbeZo
                         else
                         {
                             string dayOfWeek = Scheduletochecker.Substring(0, Scheduletochecker.IndexOf(' '));
-                            JalbeZo.Core.Msgbox.Information(dayOfWeek);
+                            Scheduleflag |= ScheduleChecker(Scheduletochecker, checkedrows.Where(c => c != d).ToList());
                         }
                     }
                     
@@ -208,9 +209,9 @@ namespace JalbeZo
                 // check above ensures. Rows with id 5 code "IT101" and id 9 code "IT102" give
                 // "5@IT101@9@IT102".
                 this.EnrolledSubject = this.EnrolledSubject.Substring(0, this.EnrolledSubject.Length - 1);
-                if (Scheduleflag == true) JalbeZo.Core.Msgbox.Error("Overlapping Schedule");
+                if (Scheduleflag == true) { JalbeZo.Core.Msgbox.Error("Overlapping Schedule"); return; }
                 // 24 units is the soft limit per semester. Staff may confirm past it, but a
-                // duplicate code still blocks the submit either way.
+                // duplicate code still blocks the submit either way, as an overlap does above.
                 if(TotalUnits > 24) {
                     JalbeZo.Core.Msgbox.QuestionWarning("Total Units Exceed the maximum units per semester, Are you sure you want to submit request?");
                     if (JalbeZo.Core.Msgbox.isYes)
@@ -270,7 +271,6 @@ namespace JalbeZo
                             string checkStart = DateAndTimeChecker.Substring(0, DateAndTimeChecker.IndexOf('-') - 1);
                             DateAndTimeChecker = DateAndTimeChecker.Substring(DateAndTimeChecker.IndexOf('-') + 1, DateAndTimeChecker.Length - DateAndTimeChecker.IndexOf('-') - 1);
                             string checkEnd = DateAndTimeChecker.Substring(0, DateAndTimeChecker.Length - 1);
-                            JalbeZo.Core.Msgbox.Information(checkDay);
 
                             // Same '\n' stepping as the request loop. The next line ends the loop
                             // when nothing was consumed.
@@ -283,7 +283,7 @@ namespace JalbeZo
                     {
 
                         string Ddayofweek = dateandtimechecker.Substring(0, dateandtimechecker.IndexOf(' '));
-                        JalbeZo.Core.Msgbox.Information(Ddayofweek);
+                        if (dateandtimechecker.Equals(DateandTime)) checker = true;
 
                         
 
