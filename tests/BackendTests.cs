@@ -252,7 +252,7 @@ namespace JalbeZo.Tests
         }
 
         [Fact]
-        public void The_updater_downloads_a_newer_versions_files_into_the_update_folder()
+        public void The_updater_downloads_a_newer_versions_files_into_the_update_folder_and_tells_a_failed_one()
         {
             var source = Path.Combine(Path.GetTempPath(), Db.Unique("release"));
             Directory.CreateDirectory(source);
@@ -269,6 +269,14 @@ namespace JalbeZo.Tests
             Ui.WaitUntil(() => label.Text == "Download Complete. You can install the update now.", "the download");
             Assert.Equal(app, File.ReadAllText(folder + PublicVariables.SoftwareApp));
             Assert.Equal(core, File.ReadAllText(folder + PublicVariables.SoftwareCore));
+            Ui.Run(form.Close);
+
+            // A file that is not there is told, and the update is not shown as complete.
+            form = CheckForUpdates(Db.Unique("9."), new Uri(Path.Combine(source, "app.bin")).AbsoluteUri,
+                new Uri(Path.Combine(source, "missing.bin")).AbsoluteUri, "Update is Available. Proceed to Download and Update.");
+            Click(form, "btnDownload");
+            Assert.NotEmpty(Ui.Answer());
+            Assert.Equal("Downloading Core File failed!", Ui.Run(() => Ui.Get<LabelControl>(form, "lblIsUpdate").Text));
             Ui.Run(form.Close);
         }
     }

@@ -234,6 +234,15 @@ namespace JalbeZo
 
         private void WebCllientDownloadCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            // A failed or cancelled file stays not done, so the update is never shown as complete.
+            if (e.Error != null || e.Cancelled)
+            {
+                lblIsUpdate.ForeColor = System.Drawing.Color.Red;
+                lblIsUpdate.Text = "Downloading " + currentlyDownloading + " failed!";
+                Msgbox.Error(e.Cancelled ? lblIsUpdate.Text : e.Error.Message);
+                return;
+            }
+
             pbProgress.Value = 100;
             lblIsUpdate.Text = "Downloading " + currentlyDownloading + " finished!";
 
