@@ -155,10 +155,10 @@ namespace JalbeZo
             bwLoadMax++;
 
             // Academe.GetAcademeIsGood is read here after the worker finishes, so it reflects the
-            // last GetAcademe call. When it is false the load is retried; bwLoadMax counts
-            // consecutive failures and is reset to 0 on success, so at most three attempts run
-            // before a message is shown.
-            if (Academe.GetAcademeIsGood)
+            // last GetAcademe call; a worker that threw counts as a failure. When it fails the load
+            // is retried; bwLoadMax counts consecutive failures and is reset to 0 on success, so at
+            // most three attempts run before a message is shown.
+            if (e.Error == null && Academe.GetAcademeIsGood)
             {
                 bwLoadMax = 0;
                 foreach (DataRow item in academe.Rows)
@@ -182,9 +182,11 @@ namespace JalbeZo
                     LoadData();
                 else
                 {
-                    // A null table after the retries are used up is reported as no data; otherwise
-                    // the data layer's error message is shown.
-                    if (academe == null)
+                    // The worker's own error is shown first; a null table after the retries are used
+                    // up is reported as no data; otherwise the data layer's error message is shown.
+                    if (e.Error != null)
+                        Msgbox.Error(e.Error.Message);
+                    else if (academe == null)
                         Msgbox.Exclamation("No Data Found");
                     else
                         Msgbox.Error(Academe.GetAcademeErrorMessage);
@@ -285,6 +287,7 @@ namespace JalbeZo
             frm.acad_year_id = lueSchoolYear.EditValue.ToString();
             frm.Subject_Code = lueProgram.EditValue.ToString();
             frm.ShowDialog();
+            frm.Dispose();
             // Reloads after the dialog closes so newly added subjects appear.
             LoadData();
         }
@@ -299,6 +302,7 @@ namespace JalbeZo
         {
             var frm = new ProgramManagement();
             frm.ShowDialog();
+            frm.Dispose();
             // Both lookups are refetched because the dialog may have changed the list of programs.
             LoadChoices();
         }
@@ -307,6 +311,7 @@ namespace JalbeZo
         {
             var frm = new AcademicYearManagement();
             frm.ShowDialog();
+            frm.Dispose();
             LoadChoices();
         }
 

@@ -153,6 +153,9 @@ namespace JalbeZo.Accounting
             }
             else
             {
+                // The lookups keep the values of the last good load, if there was one, and filter
+                // with them again.
+                firstload = lueProgram.EditValue == null;
                 Msgbox.Error(AccountingDal.GetYearCourseErrorMessage);
             }
         }
@@ -200,8 +203,8 @@ namespace JalbeZo.Accounting
                         view.RowFilter = string.Format("[course_code] = '{0}' AND [year_level] = {1}", lueProgram.EditValue.ToString().Replace("'", "''"), lueSchoolYear.EditValue);            
                         MyFilteredTable = view.ToTable();
                         dtAccounting.DataSource = MyFilteredTable; 
-                    }catch(Exception){                    
-                        Msgbox.Error("No Data Found...");                            
+                    }catch(Exception ex){                    
+                        Msgbox.Error(ex.Message);                            
                         dtAccounting.DataSource = MyFilteredTable;                   
                     }           
                 }else{
@@ -235,6 +238,7 @@ namespace JalbeZo.Accounting
                 frm.lblStudentId.Text = row.Row[4].ToString();
 
                 frm.ShowDialog();
+                frm.Dispose();
             }
             else
             {
