@@ -141,6 +141,9 @@ namespace JalbeZo
         {
             AddFacultyForm addFaculty = new AddFacultyForm();
             addFaculty.ShowDialog();
+            addFaculty.Dispose();
+            // Reloads so the grid shows the new faculty.
+            LoadData();
         }
 
         private void btnRefresh_Click(object sender, EventArgs e)
@@ -230,6 +233,7 @@ namespace JalbeZo
 
                 // The dialog is modal, so the reload below runs only after it closes.
                 af.ShowDialog();
+                af.Dispose();
 
                 LoadData();
 

@@ -144,6 +144,7 @@ namespace JalbeZo
             // single-instance flags do not apply to them.
             var form = new Subjects();
             form.ShowDialog();
+            form.Dispose();
         }
         
         private void btnStudent_ItemClick(object sender, ItemClickEventArgs e)
@@ -155,18 +156,21 @@ namespace JalbeZo
         {
             AcademicYearManagement form = new AcademicYearManagement();
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void btnProgram_ItemClick(object sender, ItemClickEventArgs e)
         {
             ProgramManagement form = new ProgramManagement();
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void btnUsers_ItemClick(object sender, ItemClickEventArgs e)
         {
             var form = new UserManagementForm();
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void btnFaculty_ItemClick_1(object sender, ItemClickEventArgs e)
@@ -277,6 +281,7 @@ namespace JalbeZo
         {
             var form = new AccountingManagementForm();
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void btnStudentsRequestManagement_ItemClick(object sender, ItemClickEventArgs e)
@@ -334,6 +339,7 @@ namespace JalbeZo
         {
             var form = new AccountingSettingsForm();
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void btnPayments_ItemClick(object sender, ItemClickEventArgs e)
