@@ -68,7 +68,6 @@ namespace JalbeZo
         {
             StudentLookUpForm frm = new StudentLookUpForm();
             frm.ShowDialog();
-            frm.Dispose();
             if (!frm.IsCanceled)
             {
                 txtFirstName.Text = frm.FirstName;
@@ -87,6 +86,7 @@ namespace JalbeZo
                 GetSubjectList();
 
             }
+            frm.Dispose();
         }
         private void StudentRequestForm_Shown(object sender, EventArgs e)
         {
